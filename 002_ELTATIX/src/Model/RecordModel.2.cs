@@ -1,0 +1,33 @@
+using System;
+
+namespace ELTATIX.Model
+{
+    public class RecordModel
+    {
+        public int Id { get; set; }
+
+        public string Number { get; set; }
+
+        public int Team { get; set; }
+
+        public float GrossWeight { get; set; }
+
+        public float TareWeight { get; set; }
+
+        public float NetWeight { get; set; }
+
+        public DateTime Time { get; set; }
+
+        public int Device { get; set; }
+
+        public int Entrance { get; set; }
+
+        /// <summary>
+        /// RecordData and EffectData are JSON arrays of WeightDto. CurveForm plots RecordData and
+        /// marks the first and last EffectData times.
+        /// </summary>
+        public string RecordData { get; set; }
+
+        public string EffectData { get; set; }
+    }
+}
