@@ -8,6 +8,9 @@ namespace ELTATIX.Code
 {
     public class LogHelper
     {
+        /// <summary>
+        /// These logger names must match the loggers named in the log4net configuration.
+        /// </summary>
         public static readonly ILog loginfo = LogManager.GetLogger("loginfo");
         public static readonly ILog logerror = LogManager.GetLogger("logerror");
 

@@ -146,13 +146,13 @@ namespace ELTATIX.Code
                 @"SELECT IFNULL(sum(r.netweight),0)AS dailyTotal FROM record AS r WHERE	r.time > CURDATE();";
             var nowCulture = System.Threading.Thread.CurrentThread.CurrentUICulture.Name;
             // The culture name must be exactly "zh-Hans"; other Chinese culture names fall to the
-            // other branch. %w is 0 for Sunday, so this branch starts the week on Monday and the
-            // other on Sunday. For example, on a Wednesday (%w = 3) this branch goes back 2 days,
-            // and the other goes back 3.
+            // other branch. WEEKDAY is 0 for Monday, so this branch starts the week on Monday; %w is
+            // 0 for Sunday, so the other starts it on Sunday. For example, on a Wednesday this
+            // branch goes back 2 days, and the other goes back 3.
             if (nowCulture == "zh-Hans")
             {
                 selectSql +=
-                    @"SELECT IFNULL(sum(r.netweight),0)AS weeklyTotal FROM record AS r WHERE	r.time > DATE_FORMAT(SUBDATE(CURDATE(),DATE_FORMAT(CURDATE(),'%w')-1), '%Y-%m-%d 00:00:00');";
+                    @"SELECT IFNULL(sum(r.netweight),0)AS weeklyTotal FROM record AS r WHERE	r.time > DATE_FORMAT(SUBDATE(CURDATE(),WEEKDAY(CURDATE())), '%Y-%m-%d 00:00:00');";
 
             }
             else
@@ -191,7 +191,7 @@ namespace ELTATIX.Code
                @"SELECT IFNULL(sum(r.netweight),0)AS dailyTotal FROM record AS r WHERE entrance=2 AND	r.time > CURDATE();";
 
             selectSql +=
-              @"SELECT IFNULL(sum(r.netweight),0)AS weeklyTotal FROM record AS r WHERE	r.time > DATE_FORMAT(SUBDATE(CURDATE(),DATE_FORMAT(CURDATE(),'%w')-1), '%Y-%m-%d 00:00:00');";
+              @"SELECT IFNULL(sum(r.netweight),0)AS weeklyTotal FROM record AS r WHERE	r.time > DATE_FORMAT(SUBDATE(CURDATE(),WEEKDAY(CURDATE())), '%Y-%m-%d 00:00:00');";
            
             selectSql += @"SELECT IFNULL(sum(r.netweight),0)AS monthlyTotal FROM record AS r WHERE	r.time > DATE_FORMAT(CURDATE(), '%Y-%m-01 00:00:00'); ";
             selectSql += @"SELECT IFNULL(sum(r.netweight),0)AS annualTotal FROM record AS r WHERE	r.time > DATE_FORMAT(CURDATE(), '%Y-01-01 00:00:00'); ";

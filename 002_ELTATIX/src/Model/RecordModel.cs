@@ -26,6 +26,10 @@ namespace ELTATIX.Model
 
         public int Entrance { get; set; }
 
+        /// <summary>
+        /// RecordData and EffectData are JSON arrays of WeightDto. CurveForm plots RecordData and
+        /// marks the first and last EffectData times.
+        /// </summary>
         public string RecordData { get; set; }
 
         public string EffectData { get; set; }
