@@ -1,5 +1,4 @@
 using DORRALIO.Model;
-using DevExpress.Spreadsheet;
 using Dapper;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,7 @@
 using DORRALIO.Dto;
 using DORRALIO.Model;
 using Dapper;
+using ELTATIX.Code;
 using System;
 using System.Collections.Generic;
 using System.Data;
