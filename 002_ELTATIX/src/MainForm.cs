@@ -1,18 +1,6 @@
 using DevExpress.XtraEditors;
-using ELTATIX.Forms.Actions;
-using ELTATIX.Forms.Background;
-using ELTATIX.Forms.Censor;
-using ELTATIX.Forms.Entrance;
-using ELTATIX.Forms.Member;
-using ELTATIX.Forms.Operation;
-using ELTATIX.Forms.Report;
-using ELTATIX.Forms.RFID;
-using ELTATIX.Forms.User;
 using ELTATIX.Localization;
-using ELTATIX.Logic;
 using ELTATIX.Model;
-using ELTATIX.Reports;
-using ELTATIX.Tools;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -138,10 +126,10 @@ namespace ELTATIX
                         // One open tab is picked at random each tick and brought to front. When
                         // the pick is RealTimeForm, its table and chart are rebound first.
                         Form f = forms[new Random().Next(0, forms.Length)];
-                        if (f.Name == nameof(Forms.Entrance.RealTimeForm))
+                        if (f.Name == nameof(RealTimeForm))
                         {
-                            (f as Forms.Entrance.RealTimeForm).BindTable();
-                            (f as Forms.Entrance.RealTimeForm).BindChart();
+                            (f as RealTimeForm).BindTable(null);
+                            (f as RealTimeForm).BindChart();
                         }
                         f.Activate();
 
@@ -162,7 +150,7 @@ namespace ELTATIX
                 {
                     Invoke((EventHandler)delegate
                     {
-                        (f as Forms.Entrance.RealTimeForm).BindChart();
+                        (f as RealTimeForm).BindChart();
 
                     });
                 }
@@ -330,9 +318,10 @@ namespace ELTATIX
                 frm.currentUser = Operator;
                 // On OK the whole application restarts. This makes the repositories built in the
                 // constructor, and everything after them, start again with the new server
-                // settings.
+                // settings. Abort lets this window close, so the old process ends.
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
+                    this.DialogResult = DialogResult.Abort;
                     Application.Restart();
                 }
             }
@@ -517,12 +506,17 @@ namespace ELTATIX
         }
 
         /// <summary>
-        /// Every close request is cancelled, so Close() never ends this form. With DialogResult
-        /// Cancel the window goes to the tray: minimized, hidden from the taskbar, with the notify
-        /// icon shown. Any other result just leaves the window open.
+        /// Retry (sign out) and Abort (restart after the server settings) end the form. Every
+        /// other close request is cancelled. With DialogResult Cancel the window goes to the tray:
+        /// minimized, hidden from the taskbar, with the notify icon shown. Any other result just
+        /// leaves the window open.
         /// </summary>
         protected override void OnClosing(CancelEventArgs e)
         {
+            if (DialogResult == DialogResult.Retry || DialogResult == DialogResult.Abort)
+            {
+                return;
+            }
             if (DialogResult == DialogResult.Cancel)
             {
                 e.Cancel = true;
@@ -536,6 +530,21 @@ namespace ELTATIX
                 e.Cancel = true;
             }
         }
+        /// <summary>
+        /// The title-bar close (WM_CLOSE) of this modal window sets DialogResult Cancel, so it goes
+        /// to the tray. Mono sets nothing and first closes the MDI children (the live view would
+        /// stop polling), so the message is not passed on.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == 0x0010 && DialogResult == DialogResult.None)
+            {
+                DialogResult = DialogResult.Cancel;
+                return;
+            }
+            base.WndProc(ref m);
+        }
+
         private void notifyIcon1_MouseClick(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)

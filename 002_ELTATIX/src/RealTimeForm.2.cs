@@ -434,9 +434,8 @@ namespace ELTATIX
                     pic_yj_2.Image = viewData.YJ ? Resources.yellow : Resources.gray;
                     lbl_yj_2.Text = LocalizationHelper.GetString(L, "warning");
                 }
-                // Device 2 writes at 1200 and divides the rated weight by 10, which gives back the
-                // register value read in ReadValueDataAsync.
-                busTcpServer?.Write("1200", new[] { viewData.NetWeight, viewData.TareWeight, viewData.RatedWeight / 10 });
+                // Device 2 writes at 1200, in the same units as device 1.
+                busTcpServer?.Write("1200", new[] { viewData.NetWeight, viewData.TareWeight, viewData.RatedWeight });
                 if (viewData.E1)
                 {
                     if (!pic_entrance_2_1.Enabled)

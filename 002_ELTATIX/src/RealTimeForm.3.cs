@@ -127,16 +127,15 @@ namespace ELTATIX
             this.series1.Points.Clear();
             this.series2.Points.Clear();
 
-            // currentTeam is dereferenced without the fallback BindTable uses, so a null
-            // currentTeam throws here.
-            var datas = Task.Run(() => this.recordRepository.GetDailyRealTimeData(1, this.currentTeam.Id)).Result;
+            // With no shift running the points of shift 0 are loaded, as BindTable does.
+            var datas = Task.Run(() => this.recordRepository.GetDailyRealTimeData(1, this.currentTeam?.Id ?? 0)).Result;
 
             foreach (var data in datas)
             {
                 this.series1.Points.Add(new SeriesPoint(data.Time, data.Weight.ToString("0.00")));
             }
 
-            var datas2 = Task.Run(() => this.recordRepository.GetDailyRealTimeData(2, this.currentTeam.Id)).Result;
+            var datas2 = Task.Run(() => this.recordRepository.GetDailyRealTimeData(2, this.currentTeam?.Id ?? 0)).Result;
 
             foreach (var data in datas2)
             {
@@ -165,8 +164,10 @@ namespace ELTATIX
 
         private void RealTimeForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // This runs for any close that was not cancelled.
+            // This runs for any close that was not cancelled. The Modbus server is closed too, so a
+            // later live view can listen on its port again.
             this.isThreadRun = false;
+            this.busTcpServer?.ServerClose();
         }
 
         private void panelControl10_Resize(object sender, EventArgs e)
@@ -228,17 +229,6 @@ namespace ELTATIX
                 // an empty set of readings.
                 dataPick.Weights = new List<WeightDto>();       
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            // Designer components are released only on an explicit dispose, then the base form
-            // cleans up.
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

@@ -131,8 +131,6 @@ namespace ELTATIX
         SoundPlayer playerIn;
         SoundPlayer playerOut;
 
-        private IContainer components = null;
-
         private LayoutControl layoutControl1;
         private LayoutControlGroup layoutControlGroup1;
         private DevExpress.XtraGauges.Win.Gauges.Digital.DigitalGauge digitalGauge1;
@@ -335,11 +333,6 @@ namespace ELTATIX
             }
             series1 = chartControl1.Series[0];
             series2 = chartControl2.Series[0];
-            // This also starts the polling and shift threads, so they are already running while
-            // the PLC and timing settings below are assigned. The pollers read interval on every
-            // pass, so the configured value applies from their next sleep.
-            ConnectModbusTcp();
-
             SiemensPLCS plcType = Tools.ToEnum<SiemensPLCS>(ConfigurationManager.AppSettings["plcType"]);
             string plcAddress = ConfigurationManager.AppSettings["plcAddress"];
 
@@ -357,6 +350,10 @@ namespace ELTATIX
             effectCount = int.Parse(ConfigurationManager.AppSettings["effectCount"]);
 
             siemensS7Net.ConnectServer();
+
+            // This also starts the polling and shift threads, so it runs once the PLC and the
+            // timing settings above are set.
+            ConnectModbusTcp();
 
             // Binds once more with the current shift id, or 0 when no shift is active. InitTeam
             // binds only when the shift changes, so an idle start still gets its table bound here.
@@ -513,8 +510,8 @@ namespace ELTATIX
                 .Select(c => new { c, sp2 = TimeSpan.Parse(c.team.EndTime) })
                 .Select(c => new { c, start = c.c.sp1 > c.sp2 ? now.TimeOfDay > c.c.sp1 ? now.Date + c.c.sp1 : now.AddDays(-1).Date + c.c.sp1 : now.Date + c.c.sp1 })
                 .Select(c => new { c, end = c.c.c.sp1 > c.c.sp2 ? now.TimeOfDay > c.c.c.sp1 ? now.AddDays(1).Date + c.c.sp2 : now.Date + c.c.sp2 : now.Date + c.c.sp2 })
-                .Where(c => now >= c.start.start && now < c.end)
-                .Select(c => c.start.c.c.team);
+                .Where(c => now >= c.c.start && now < c.end)
+                .Select(c => c.c.c.c.team);
 
             List<TeamModel> t = teamList.ToList();
 

@@ -20,7 +20,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.XtraGauges.Win.Gauges.Digital;
 using DevExpress.XtraGauges.Core.Base;
-using DevExpress.XtraGauges.Win.Base;
 using DevExpress.XtraGauges.Win.Gauges.Circular;
 using System.Drawing;
 
@@ -270,6 +269,10 @@ namespace ELTATIX
             {
                 //计算剩余时间
                 var compareTime = DateTime.Parse(now.ToShortDateString() + " " + team.EndTime) - now;
+                if (compareTime < TimeSpan.Zero)
+                {
+                    compareTime = compareTime.Add(TimeSpan.FromDays(1));
+                }
                 //10分钟换班闪烁
                 if (compareTime.TotalMinutes < 10)
                 {
@@ -688,7 +691,9 @@ namespace ELTATIX
 
         private void RealTimeForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // The Modbus server is closed too, so a later live view can listen on its port again.
             isThreadRun = false;
+            busTcpServer?.ServerClose();
         }
 
         private void panelControl10_Resize(object sender, EventArgs e)

@@ -8,7 +8,6 @@
  * RefreshModbusServerAsync republishes the totals after each load.
  */
 using DevExpress.XtraEditors;
-using DevExpress.XtraPrinting.Native;
 using ELTATIX.Code;
 using ELTATIX.Dto;
 using ELTATIX.Localization;

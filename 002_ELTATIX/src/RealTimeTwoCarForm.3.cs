@@ -105,14 +105,14 @@ namespace ELTATIX
 
 
 
-            var list = Task.Run(() => recordRepository.GetDailyRealTimeData(1, currentTeam.Id)).Result;
+            var list = Task.Run(() => recordRepository.GetDailyRealTimeData(1, currentTeam?.Id ?? 0)).Result;
             foreach (var item in list)
             {
                 // The weight is passed as a string formatted to two decimals, not as a number.
                 series1.Points.Add(new DevExpress.XtraCharts.SeriesPoint(item.Time, new object[] { item.Weight.ToString("0.00") }));
             }
 
-            var list1 = Task.Run(() => recordRepository.GetDailyRealTimeData(2, currentTeam.Id)).Result;
+            var list1 = Task.Run(() => recordRepository.GetDailyRealTimeData(2, currentTeam?.Id ?? 0)).Result;
             foreach (var item in list1)
             {
                 series2.Points.Add(new DevExpress.XtraCharts.SeriesPoint(item.Time, new object[] { item.Weight.ToString("0.00") }));
@@ -139,7 +139,9 @@ namespace ELTATIX
 
         private void RealTimeForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // The Modbus server is closed too, so a later live view can listen on its port again.
             isThreadRun = false;
+            busTcpServer?.ServerClose();
         }
 
         private void panelControl10_Resize(object sender, EventArgs e)

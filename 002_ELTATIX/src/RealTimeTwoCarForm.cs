@@ -6,16 +6,8 @@
  * minute on the UI thread. The shared `isThreadRun` flag is the only thing that stops those loops,
  * and the public Change* methods reload repository data after it was edited elsewhere.
  */
-using Dapper;
-using DevExpress.Charts.Native;
-using DevExpress.XtraBars.Commands;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGauges.Core.Drawing;
-using DevExpress.XtraGauges.Core.Model;
-using DevExpress.XtraGauges.Win.Gauges.Circular;
-using DevExpress.XtraGauges.Win.Gauges.Digital;
-using DevExpress.XtraGrid.Services;
 using ELTATIX.Code;
 using ELTATIX.Dto;
 using ELTATIX.Localization;
@@ -93,148 +85,6 @@ namespace ELTATIX
         SpeechSynthesizer speech;
         SoundPlayer playerIn;
         SoundPlayer playerOut;
-
-        /// <summary>
-        /// Designer controls created in InitializeComponent; labels ending in _1 and _2 show device
-        /// 1 and device 2, and lbl_*_entrance_1/2_name labels are filled from entrances with Id 1
-        /// and 2 by ChangeEntranceInfo.
-        /// </summary>
-        DevExpress.XtraLayout.LayoutControl layoutControl1;
-        DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
-        DevExpress.XtraGauges.Win.Gauges.Digital.DigitalGauge digitalGauge1;
-        DevExpress.XtraGauges.Win.Gauges.Digital.DigitalBackgroundLayerComponent digitalBackgroundLayerComponent1;
-        DevExpress.XtraEditors.PanelControl panelControl1;
-        DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
-        DevExpress.XtraEditors.LabelControl labelControl3;
-        DevExpress.XtraEditors.PanelControl panelControl3;
-        DevExpress.XtraEditors.LabelControl labelControl4;
-        DevExpress.XtraLayout.LayoutControlItem layoutControlItem3;
-        DevExpress.XtraEditors.PanelControl panelControl4;
-        DevExpress.XtraLayout.LayoutControlItem layoutControlItem4;
-        DevExpress.XtraEditors.LabelControl lbl_isOnline_1;
-        DevExpress.XtraEditors.PictureEdit pic_isOnline_1;
-        DevExpress.XtraEditors.PanelControl panelControl8;
-        DevExpress.XtraEditors.LabelControl lbl_yj_1;
-        DevExpress.XtraEditors.PictureEdit pic_yj_1;
-        DevExpress.XtraEditors.PanelControl panelControl7;
-        DevExpress.XtraEditors.LabelControl lbl_wd_1;
-        DevExpress.XtraEditors.PictureEdit pic_wd_1;
-        DevExpress.XtraEditors.PanelControl panelControl6;
-        DevExpress.XtraEditors.LabelControl labelControl6;
-        DevExpress.XtraEditors.PictureEdit pic_lw_1;
-        DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge circularGauge1;
-        DevExpress.XtraEditors.PanelControl panelControl10;
-        DevExpress.XtraEditors.LabelControl lbl_team_1;
-        DevExpress.XtraEditors.LabelControl labelControl12;
-        DevExpress.XtraEditors.LabelControl lbl_devcieName_1;
-        DevExpress.XtraLayout.LayoutControlItem layoutControlItem9;
-        DevExpress.XtraEditors.PanelControl panelControl16;
-        DevExpress.XtraEditors.PanelControl panelControl21;
-        DevExpress.XtraEditors.LabelControl lbl_yj_2;
-        DevExpress.XtraEditors.PictureEdit pic_yj_2;
-        DevExpress.XtraEditors.PanelControl panelControl20;
-        DevExpress.XtraEditors.LabelControl labelControl20;
-        DevExpress.XtraEditors.PictureEdit pic_wd_2;
-        DevExpress.XtraEditors.PanelControl panelControl19;
-        DevExpress.XtraEditors.LabelControl labelControl19;
-        DevExpress.XtraEditors.PictureEdit pic_lw_2;
-        DevExpress.XtraEditors.PanelControl panelControl15;
-        DevExpress.XtraEditors.LabelControl labelControl15;
-        DevExpress.XtraEditors.PanelControl panelControl14;
-        DevExpress.XtraEditors.LabelControl labelControl11;
-        DevExpress.XtraEditors.PictureEdit pic_isOnline_2;
-        DevExpress.XtraEditors.PanelControl panelControl12;
-        DevExpress.XtraEditors.LabelControl labelControl2;
-        DevExpress.XtraEditors.LabelControl lbl_devcieName_2;
-        DevExpress.XtraLayout.LayoutControlItem layoutControlItem11;
-        DevExpress.XtraLayout.LayoutControlItem layoutControlItem13;
-        DevExpress.XtraLayout.LayoutControlItem layoutControlItem15;
-        DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem7;
-        DevExpress.XtraLayout.SimpleLabelItem simpleLabelItem1;
-        DevExpress.XtraLayout.SimpleLabelItem simpleLabelItem2;
-        DevExpress.XtraLayout.SimpleLabelItem lbl_1_entrance_1_name;
-        DevExpress.XtraLayout.SimpleLabelItem lbl_1_entrance_1_team;
-        DevExpress.XtraLayout.SimpleLabelItem lbl_1_entrance_1_daily;
-        DevExpress.XtraLayout.SimpleLabelItem lbl_1_entrance_2_name;
-        DevExpress.XtraLayout.SimpleLabelItem lbl_1_entrance_2_team;
-        DevExpress.XtraLayout.SimpleLabelItem lbl_1_entrance_2_daily;
-        DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem2;
-        DevExpress.XtraLayout.SimpleLabelItem simpleLabelItem12;
-        DevExpress.XtraLayout.SimpleLabelItem simpleLabelItem13;
-        DevExpress.XtraLayout.SimpleLabelItem lbl_2_entrance_2_name;
-        DevExpress.XtraLayout.SimpleLabelItem lbl_2_entrance_2_team;
-        DevExpress.XtraLayout.SimpleLabelItem lbl_2_entrance_1_daily;
-        DevExpress.XtraLayout.SimpleLabelItem lbl_2_entrance_2_daily;
-        DevExpress.XtraLayout.SimpleLabelItem lbl_2_entrance_1_team;
-        DevExpress.XtraLayout.SimpleLabelItem lbl_2_entrance_1_name;
-        DevExpress.XtraLayout.SimpleSeparator simpleSeparator4;
-        DevExpress.XtraLayout.SimpleSeparator simpleSeparator16;
-        DevExpress.XtraLayout.SimpleSeparator simpleSeparator18;
-        DevExpress.XtraLayout.SimpleSeparator simpleSeparator19;
-        DevExpress.XtraLayout.SimpleSeparator simpleSeparator1;
-        DevExpress.XtraLayout.SimpleSeparator simpleSeparator2;
-        DevExpress.XtraLayout.SimpleLabelItem lbl_1_entrance_all_name;
-        DevExpress.XtraLayout.SimpleLabelItem lbl_1_entrance_all_team;
-        DevExpress.XtraLayout.SimpleLabelItem lbl_1_entrance_all_daily;
-        DevExpress.XtraLayout.SimpleLabelItem lbl_2_entrance_all_name;
-        DevExpress.XtraLayout.SimpleLabelItem lbl_2_entrance_all_team;
-        DevExpress.XtraLayout.SimpleLabelItem lbl_2_entrance_all_daily;
-        DevExpress.XtraLayout.SimpleSeparator simpleSeparator8;
-        DevExpress.XtraLayout.SimpleSeparator simpleSeparator3;
-        DevExpress.XtraLayout.SimpleLabelItem lbl_all_entrance_1_name;
-        DevExpress.XtraLayout.SimpleLabelItem lbl_all_entrance_all_name;
-        DevExpress.XtraLayout.SimpleLabelItem lbl_all_entrance_2_name;
-        DevExpress.XtraLayout.SimpleLabelItem simpleLabelItem7;
-        DevExpress.XtraLayout.SimpleLabelItem simpleLabelItem8;
-        DevExpress.XtraLayout.SimpleLabelItem lbl_all_entrance_1_team;
-        DevExpress.XtraLayout.SimpleLabelItem lbl_all_entrance_2_team;
-        DevExpress.XtraLayout.SimpleLabelItem lbl_all_entrance_all_team;
-        DevExpress.XtraLayout.SimpleLabelItem lbl_all_entrance_1_daily;
-        DevExpress.XtraLayout.SimpleLabelItem lbl_all_entrance_all_daily;
-        DevExpress.XtraLayout.SimpleLabelItem lbl_all_entrance_2_daily;
-        DevExpress.XtraLayout.SimpleSeparator simpleSeparator10;
-        DevExpress.XtraLayout.SimpleSeparator simpleSeparator11;
-        DevExpress.XtraLayout.SimpleSeparator simpleSeparator13;
-        DevExpress.XtraEditors.PanelControl panelControl5;
-        DevExpress.XtraEditors.PictureEdit pic_entrance_2_2;
-        DevExpress.XtraEditors.PictureEdit pic_entrance_2_1;
-        DevExpress.XtraEditors.PanelControl panelControl2;
-        DevExpress.XtraEditors.PictureEdit pic_entrance_1_2;
-        DevExpress.XtraEditors.PictureEdit pic_entrance_1_1;
-        DevExpress.XtraEditors.LabelControl lbl_isOnline_2;
-        DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
-        DevExpress.XtraLayout.LayoutControlItem layoutControlItem5;
-        DevExpress.XtraEditors.PanelControl panelControl11;
-        DevExpress.XtraCharts.ChartControl chartControl2;
-        DevExpress.XtraEditors.PanelControl panelControl9;
-        DevExpress.XtraLayout.LayoutControlItem layoutControlItem6;
-        DevExpress.XtraLayout.LayoutControlItem layoutControlItem7;
-        DevExpress.XtraCharts.ChartControl chartControl1;
-        DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup2;
-        DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem1;
-        DevExpress.XtraLayout.LayoutControlGroup group_1;
-        DevExpress.XtraLayout.LayoutControlGroup group_2;
-        DevExpress.XtraLayout.SimpleSeparator simpleSeparator6;
-        DevExpress.XtraLayout.SimpleSeparator simpleSeparator7;
-        System.Windows.Forms.Label lbl_changeTeam1;
-        DevExpress.XtraEditors.LabelControl lbl_entrance_2;
-        DevExpress.XtraEditors.LabelControl lbl_entrance_1;
-        DevExpress.XtraLayout.LayoutControlItem layoutControlItem14;
-        DevExpress.XtraEditors.PanelControl panelControl17;
-        DevExpress.XtraEditors.PanelControl panelControl13;
-        DevExpress.XtraEditors.LabelControl lbl_total_2;
-        DevExpress.XtraEditors.LabelControl labelControl8;
-        DevExpress.XtraEditors.LabelControl lbl_netWeight_2;
-        DevExpress.XtraEditors.LabelControl labelControl5;
-        DevExpress.XtraEditors.LabelControl lbl_total_1;
-        DevExpress.XtraEditors.LabelControl labelControl7;
-        DevExpress.XtraEditors.LabelControl lbl_netWeight_1;
-        DevExpress.XtraEditors.LabelControl labelControl1;
-        DevExpress.XtraEditors.LabelControl labelControl9;
-        System.Windows.Forms.Label lbl_changeTeam2;
-        DevExpress.XtraEditors.LabelControl lbl_team_2;
-        DevExpress.XtraLayout.SimpleSeparator simpleSeparator5;
-        DevExpress.XtraLayout.SimpleSeparator simpleSeparator9;
 
         /// <summary>
         /// One client per device, in the order of the devices list, each tagged with the device Id
@@ -528,8 +378,8 @@ namespace ELTATIX
             // never matches. With overlapping windows FirstOrDefault takes the first in list
             // order, and null means no shift is on duty.
             var inTeams = from c in teamsPair
-                          where now >= c.start && now < c.end
-                          select c.c.c.team;
+                          where now >= c.c.start && now < c.end
+                          select c.c.c.c.team;
             var inTeamsList = inTeams.ToList();
             currentTeam = inTeamsList.FirstOrDefault();
 

@@ -1,4 +1,4 @@
-namespace DORBENO
+namespace ELTATIX
 {
     partial class RecordForm
     {
@@ -131,6 +131,7 @@ namespace DORBENO
             this.gridView1.OptionsView.ShowGroupExpandCollapseButtons = false;
             this.gridView1.OptionsView.ShowGroupPanel = false;
             this.gridView1.Layout += new System.EventHandler(this.gridView1_Layout);
+            this.gridView1.DoubleClick += new System.EventHandler(this.gridView1_DoubleClick);
             // 
             // col_number
             // 
@@ -409,13 +410,13 @@ namespace DORBENO
             // menu_preview
             // 
             resources.ApplyResources(this.menu_preview, "menu_preview");
-            this.menu_preview.Image = global::DORBENO.Properties.Resources.Preview_16x16;
+            this.menu_preview.Image = global::ELTATIX.Properties.Resources.Preview_16x16;
             this.menu_preview.Name = "menu_preview";
             // 
             // menu_print
             // 
             resources.ApplyResources(this.menu_print, "menu_print");
-            this.menu_print.Image = global::DORBENO.Properties.Resources.Print_16x16;
+            this.menu_print.Image = global::ELTATIX.Properties.Resources.Print_16x16;
             this.menu_print.Name = "menu_print";
             // 
             // RecordForm

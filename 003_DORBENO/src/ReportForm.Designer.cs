@@ -2,11 +2,11 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DORBENO.Localization;
-using DORBENO.Properties;
+using ELTATIX.Localization;
+using ELTATIX.Properties;
 using System.Windows.Forms;
 
-namespace DORBENO
+namespace ELTATIX
 {
     partial class ReportForm
     {
@@ -313,13 +313,13 @@ namespace DORBENO
             // menu_preview
             // 
             resources.ApplyResources(this.menu_preview, "menu_preview");
-            this.menu_preview.Image = global::DORBENO.Properties.Resources.Preview_16x16;
+            this.menu_preview.Image = global::ELTATIX.Properties.Resources.Preview_16x16;
             this.menu_preview.Name = "menu_preview";
             // 
             // menu_print
             // 
             resources.ApplyResources(this.menu_print, "menu_print");
-            this.menu_print.Image = global::DORBENO.Properties.Resources.Print_16x16;
+            this.menu_print.Image = global::ELTATIX.Properties.Resources.Print_16x16;
             this.menu_print.Name = "menu_print";
             // 
             // ReportForm

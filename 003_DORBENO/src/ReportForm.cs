@@ -11,11 +11,11 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrintingLinks;
-using DORBENO.Code;
-using DORBENO.Dto;
-using DORBENO.Localization;
-using DORBENO.Model;
-using DORBENO.Properties;
+using ELTATIX.Code;
+using ELTATIX.Dto;
+using ELTATIX.Localization;
+using ELTATIX.Model;
+using ELTATIX.Properties;
 using HslCommunication.Core;
 using System;
 using System.Collections.Generic;
@@ -26,7 +26,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-namespace DORBENO
+namespace ELTATIX
 {
     public partial class ReportForm : DevExpress.XtraEditors.XtraForm
     {
@@ -57,9 +57,8 @@ namespace DORBENO
         List<EntranceModel> entrances;
 
         /// <summary>
-        /// Localized name of the current period; export and print compare it with the literals
-        /// "Day", "Week", "Month" and "Year" to choose a file name or title, and leave those unset
-        /// when it matches none.
+        /// Current period, "Day", "Week", "Month" or "Year"; export and print choose the localized
+        /// file name or title by it.
         /// </summary>
         string range;
         /// <summary>
@@ -70,9 +69,9 @@ namespace DORBENO
         public ReportForm()
         {
             InitializeComponent();
-            // L must be loaded before range and type, which are both looked up in it.
+            // L must be loaded before type, which is looked up in it.
             L = LocalizationHelper.GetSource(System.Threading.Thread.CurrentThread.CurrentUICulture);
-            range = LocalizationHelper.GetString(L, "day");
+            range = "Day";
             type = LocalizationHelper.GetString(L, "team");
         }
         /// <summary>
@@ -325,7 +324,7 @@ namespace DORBENO
             switch (cb.SelectedIndex)
             {
                 case 0:
-                    range = LocalizationHelper.GetString(L, "day");
+                    range = "Day";
                     btn_pre.Text = LocalizationHelper.GetString(L, "prevDay");
                     btn_next.Text = LocalizationHelper.GetString(L, "nextDay");
                     btn_cur.Text = LocalizationHelper.GetString(L, "today");
@@ -337,7 +336,7 @@ namespace DORBENO
                     lbl_range.Text = startTime.ToString("yyyy-MM-dd") + " 0:00 " + LocalizationHelper.GetString(L, "to") + " 24:00";
                     break;
                 case 1:
-                    range = LocalizationHelper.GetString(L, "week");
+                    range = "Week";
                     btn_pre.Text = LocalizationHelper.GetString(L, "prevWeek");
                     btn_next.Text = LocalizationHelper.GetString(L, "nextWeek");
                     btn_cur.Text = LocalizationHelper.GetString(L, "thisWeek");
@@ -347,10 +346,10 @@ namespace DORBENO
                     // six days later at 23:59:59.
                     endTime = startTime.AddDays(7).AddSeconds(-1);
 
-                    lbl_range.Text = startTime.ToString("yyyy-MM-dd") + " 0:00 " + LocalizationHelper.GetString(L, "to") + " " + endTime.ToString("yyyy-MM-dd") + "24:00";
+                    lbl_range.Text = startTime.ToString("yyyy-MM-dd") + " 0:00 " + LocalizationHelper.GetString(L, "to") + " " + endTime.ToString("yyyy-MM-dd") + " 24:00";
                     break;
                 case 2:
-                    range = LocalizationHelper.GetString(L, "month");
+                    range = "Month";
                     btn_pre.Text = LocalizationHelper.GetString(L, "prevMonth");
                     btn_next.Text = LocalizationHelper.GetString(L, "nextMonth");
                     btn_cur.Text = LocalizationHelper.GetString(L, "thisMonth");
@@ -359,10 +358,10 @@ namespace DORBENO
                     // this month, so 28 to 31 days are covered without counting them.
                     endTime = startTime.AddMonths(1).AddSeconds(-1);
 
-                    lbl_range.Text = startTime.ToString("yyyy-MM-dd") + " 0:00 " + LocalizationHelper.GetString(L, "to") + " " + endTime.ToString("yyyy-MM-dd") + "24:00";
+                    lbl_range.Text = startTime.ToString("yyyy-MM-dd") + " 0:00 " + LocalizationHelper.GetString(L, "to") + " " + endTime.ToString("yyyy-MM-dd") + " 24:00";
                     break;
                 case 3:
-                    range = LocalizationHelper.GetString(L, "year");
+                    range = "Year";
                     btn_pre.Text = LocalizationHelper.GetString(L, "prevYear");
                     btn_next.Text = LocalizationHelper.GetString(L, "nextYear");
                     btn_cur.Text = LocalizationHelper.GetString(L, "thisYear");
@@ -371,7 +370,7 @@ namespace DORBENO
                     // last second of this year.
                     endTime = startTime.AddYears(1).AddSeconds(-1);
 
-                    lbl_range.Text = startTime.ToString("yyyy-MM-dd") + " 0:00 " + LocalizationHelper.GetString(L, "to") + " " + endTime.ToString("yyyy-MM-dd") + "24:00";
+                    lbl_range.Text = startTime.ToString("yyyy-MM-dd") + " 0:00 " + LocalizationHelper.GetString(L, "to") + " " + endTime.ToString("yyyy-MM-dd") + " 24:00";
                     break;
             }
         }
@@ -399,7 +398,7 @@ namespace DORBENO
                         case 1:
                             startTime = startTime.AddDays(-7);
                             endTime = startTime.AddDays(7).AddSeconds(-1);
-                            lbl_range.Text = startTime.ToString("yyyy-MM-dd") + " 0:00 " + LocalizationHelper.GetString(L, "to") + " " + endTime.ToString("yyyy-MM-dd") + "24:00";
+                            lbl_range.Text = startTime.ToString("yyyy-MM-dd") + " 0:00 " + LocalizationHelper.GetString(L, "to") + " " + endTime.ToString("yyyy-MM-dd") + " 24:00";
                             break;
                         case 2:
                             // Because the month start stays on day 1, AddMonths keeps it there,
@@ -407,12 +406,12 @@ namespace DORBENO
                             // example 30 days after leaving a 31-day month.
                             startTime = startTime.AddMonths(-1);
                             endTime = startTime.AddMonths(1).AddSeconds(-1);
-                            lbl_range.Text = startTime.ToString("yyyy-MM-dd") + " 0:00 " + LocalizationHelper.GetString(L, "to") + " " + endTime.ToString("yyyy-MM-dd") + "24:00";
+                            lbl_range.Text = startTime.ToString("yyyy-MM-dd") + " 0:00 " + LocalizationHelper.GetString(L, "to") + " " + endTime.ToString("yyyy-MM-dd") + " 24:00";
                             break;
                         case 3:
                             startTime = startTime.AddYears(-1);
                             endTime = startTime.AddYears(1).AddSeconds(-1);
-                            lbl_range.Text = startTime.ToString("yyyy-MM-dd") + " 0:00 " + LocalizationHelper.GetString(L, "to") + " " + endTime.ToString("yyyy-MM-dd") + "24:00";
+                            lbl_range.Text = startTime.ToString("yyyy-MM-dd") + " 0:00 " + LocalizationHelper.GetString(L, "to") + " " + endTime.ToString("yyyy-MM-dd") + " 24:00";
                             break;
                     }
                     break;
@@ -428,17 +427,17 @@ namespace DORBENO
                         case 1:
                             startTime = startTime.AddDays(7);
                             endTime = startTime.AddDays(7).AddSeconds(-1);
-                            lbl_range.Text = startTime.ToString("yyyy-MM-dd") + " 0:00 " + LocalizationHelper.GetString(L, "to") + " " + endTime.ToString("yyyy-MM-dd") + "24:00";
+                            lbl_range.Text = startTime.ToString("yyyy-MM-dd") + " 0:00 " + LocalizationHelper.GetString(L, "to") + " " + endTime.ToString("yyyy-MM-dd") + " 24:00";
                             break;
                         case 2:
                             startTime = startTime.AddMonths(1);
                             endTime = startTime.AddMonths(1).AddSeconds(-1);
-                            lbl_range.Text = startTime.ToString("yyyy-MM-dd") + " 0:00 " + LocalizationHelper.GetString(L, "to") + " " + endTime.ToString("yyyy-MM-dd") + "24:00";
+                            lbl_range.Text = startTime.ToString("yyyy-MM-dd") + " 0:00 " + LocalizationHelper.GetString(L, "to") + " " + endTime.ToString("yyyy-MM-dd") + " 24:00";
                             break;
                         case 3:
                             startTime = startTime.AddYears(1);
                             endTime = startTime.AddYears(1).AddSeconds(-1);
-                            lbl_range.Text = startTime.ToString("yyyy-MM-dd") + " 0:00 " + LocalizationHelper.GetString(L, "to") + " " + endTime.ToString("yyyy-MM-dd") + "24:00";
+                            lbl_range.Text = startTime.ToString("yyyy-MM-dd") + " 0:00 " + LocalizationHelper.GetString(L, "to") + " " + endTime.ToString("yyyy-MM-dd") + " 24:00";
                             break;
                     }
                     break;
@@ -455,17 +454,17 @@ namespace DORBENO
                         case 1:
                             startTime = Tools.GetTimeStartByType("Week", DateTime.Now).Value.Date;
                             endTime = startTime.AddDays(7).AddSeconds(-1);
-                            lbl_range.Text = startTime.ToString("yyyy-MM-dd") + " 0:00 " + LocalizationHelper.GetString(L, "to") + " " + endTime.ToString("yyyy-MM-dd") + "24:00";
+                            lbl_range.Text = startTime.ToString("yyyy-MM-dd") + " 0:00 " + LocalizationHelper.GetString(L, "to") + " " + endTime.ToString("yyyy-MM-dd") + " 24:00";
                             break;
                         case 2:
                             startTime = Tools.GetTimeStartByType("Month", DateTime.Now).Value.Date;
                             endTime = startTime.AddMonths(1).AddSeconds(-1);
-                            lbl_range.Text = startTime.ToString("yyyy-MM-dd") + " 0:00 " + LocalizationHelper.GetString(L, "to") + " " + endTime.ToString("yyyy-MM-dd") + "24:00";
+                            lbl_range.Text = startTime.ToString("yyyy-MM-dd") + " 0:00 " + LocalizationHelper.GetString(L, "to") + " " + endTime.ToString("yyyy-MM-dd") + " 24:00";
                             break;
                         case 3:
                             startTime = Tools.GetTimeStartByType("Year", DateTime.Now).Value.Date;
                             endTime = startTime.AddYears(1).AddSeconds(-1);
-                            lbl_range.Text = startTime.ToString("yyyy-MM-dd") + " 0:00 " + LocalizationHelper.GetString(L, "to") + " " + endTime.ToString("yyyy-MM-dd") + "24:00";
+                            lbl_range.Text = startTime.ToString("yyyy-MM-dd") + " 0:00 " + LocalizationHelper.GetString(L, "to") + " " + endTime.ToString("yyyy-MM-dd") + " 24:00";
                             break;
                     }
                     break;
@@ -496,7 +495,7 @@ namespace DORBENO
                     col_custom.Caption = cb_types.Text;
                     break;
                 case 1:
-                    type = LocalizationHelper.GetString(L, "team");
+                    type = LocalizationHelper.GetString(L, "device");
                     col_custom.FieldName = "Device";
                     col_custom.Caption = cb_types.Text;
                     break;
@@ -510,8 +509,8 @@ namespace DORBENO
         }
 
         /// <summary>
-        /// Offers .xls and .xlsx in the dialog and writes the grid's current contents with
-        /// ExportToXls to the path the user picks.
+        /// Offers .xls and .xlsx in the dialog and writes the grid's current contents to the path
+        /// the user picks, as XLSX when it ends in ".xlsx" and as XLS otherwise.
         /// </summary>
         private void btn_export_Click(object sender, EventArgs e)
         {
@@ -521,8 +520,7 @@ namespace DORBENO
                 Title = "Export Excel",
                 Filter = "Excel 97-2003(*.xls)|*.xls|Excel(*.xlsx)|*.xlsx",
             };
-            // Suggests a localized report name for the current period; when range matches none of
-            // these literals, no file name is suggested.
+            // Suggests the localized report name of the current period.
             switch (range)
             {
                 case "Day":
@@ -545,7 +543,10 @@ namespace DORBENO
             {
                 try
                 {
-                    this.gridControl1.ExportToXls(saveFileDialog1.FileName);
+                    if (string.Equals(System.IO.Path.GetExtension(saveFileDialog1.FileName), ".xlsx", StringComparison.OrdinalIgnoreCase))
+                        this.gridControl1.ExportToXlsx(saveFileDialog1.FileName);
+                    else
+                        this.gridControl1.ExportToXls(saveFileDialog1.FileName);
                     DevExpress.XtraEditors.XtraMessageBox.Show(LocalizationHelper.GetString(L, "ExportSucceeded"), LocalizationHelper.GetString(L, "notification"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 catch (Exception ex)
@@ -579,7 +580,7 @@ namespace DORBENO
         /// <param name="e"></param>
         private void Link_CreateMarginalHeaderArea(object sender, CreateAreaEventArgs e)
         {
-            // The title stays empty when range matches none of the four literals.
+            // The title is the localized report name of the current period.
             string title = "";
             switch (range)
             {

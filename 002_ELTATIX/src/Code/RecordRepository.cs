@@ -118,7 +118,7 @@ namespace ELTATIX.Code
                 $@"SELECT CONCAT(DATE_FORMAT(NOW(), '%Y%m%d'),LPAD((COUNT(1) + 1), 5, 0))FROM record WHERE time>DATE(NOW())";
 
             var insertSql =
-                "INSERT INTO record (number,time,grossweight,tareweight,netweight,device,entrance,team)VALUES(@Number,NOW(),@GrossWeight,@TareWeight,@NetWeight,@Device,@Entrance,@Team)";
+                "INSERT INTO record (number,time,grossweight,tareweight,netweight,device,entrance,team,recorddata,effectdata)VALUES(@Number,NOW(),@GrossWeight,@TareWeight,@NetWeight,@Device,@Entrance,@Team,@RecordData,@EffectData)";
             using (var conn = DataBaseConfig.GetSqlConnection())
             {
                var number= conn.QueryFirst<string>(selectSql);
@@ -134,6 +134,18 @@ namespace ELTATIX.Code
             }
         }
         
+
+        /// <summary>
+        /// 读取一条记录的称重曲线（RecordData、EffectData）；没有该记录时返回 null
+        /// </summary>
+        public RecordModel GetCurve(int id)
+        {
+            string selectSql = "SELECT id,recorddata,effectdata FROM record WHERE id=@Id";
+            using (var conn = DataBaseConfig.GetSqlConnection())
+            {
+                return conn.QueryFirstOrDefault<RecordModel>(selectSql, new { Id = id });
+            }
+        }
 
         /// <summary>
         /// Sends four queries in one batch. The results are read back in the order the queries were

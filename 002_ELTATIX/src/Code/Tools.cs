@@ -90,6 +90,9 @@ namespace ELTATIX.Code
         {
             switch (TimeType)
             {
+                case "Week":
+                    //本周一加6天即星期日
+                    return GetTimeStartByType("Week", now).Value.AddDays(6);
                 case "Month":
                     DateTime monthNext = now.AddMonths(1);
                     DateTime monthStart = now.AddMonths(1);

@@ -2,8 +2,8 @@
  * Shows a weighing record as a line chart of net weight over time, built at Load from two JSON
  * strings passed to the constructor. The first string gives the samples to plot. The second gives
  * the valid section, whose first and last entries place two dashed red vertical marker lines.
- * Nothing is drawn when the first string is null or empty, and a null or empty sample list sets
- * DialogResult to Abort and skips the chart.
+ * Nothing is drawn when the first string is null or empty, and bad JSON or a null or empty sample
+ * list sets DialogResult to Abort and skips the chart.
  */
 using DevExpress.Utils;
 using DevExpress.XtraCharts;
@@ -57,6 +57,7 @@ namespace ELTATIX.Record
                 catch (Exception)
                 {
                     DialogResult = DialogResult.Abort;
+                    return;
                 }
 
                 ChartControl chartControl = new ChartControl()

@@ -4,15 +4,17 @@
  * lookups are filled, then the grid is queried, because every bind method reads a repository that
  * is null until then. The search button reruns the same query with whatever the filter controls
  * hold. The grid's sort and column layout are restored from an XML file beside the executable when
- * the grid loads, and written back on every layout change.
+ * the grid loads, and written back on every layout change. A double-clicked record opens its
+ * weighing curve.
  */
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using DORBENO.Code;
-using DORBENO.Dto;
-using DORBENO.Localization;
-using DORBENO.Model;
+using ELTATIX.Code;
+using ELTATIX.Dto;
+using ELTATIX.Localization;
+using ELTATIX.Model;
+using ELTATIX.Record;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -21,7 +23,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
-namespace DORBENO
+namespace ELTATIX
 {
     public partial class RecordForm : DevExpress.XtraEditors.XtraForm
     {
@@ -149,6 +151,19 @@ namespace DORBENO
         {
             //保存排序篩選列設置
             gridView1.SaveLayoutToXml(Application.StartupPath + "\\" + this.Text + ".xml");
+        }
+
+        /// <summary>
+        /// 双击记录：读出该记录的称重曲线，在 CurveForm 中显示
+        /// </summary>
+        private void gridView1_DoubleClick(object sender, EventArgs e)
+        {
+            if (!(gridView1.GetFocusedRow() is RecordDto row)) return;
+            var curve = recordRepository.GetCurve(row.Id);
+            using (var form = new CurveForm(curve?.RecordData, curve?.EffectData))
+            {
+                form.ShowDialog(this);
+            }
         }
 
         /// <summary>
