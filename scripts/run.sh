@@ -8,6 +8,8 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 scenario=$(realpath "${1:-stubs/DeviceSimulator/weighing.txt}")
 bash scripts/setup.sh
+# the help viewer Mono hands the .chm to (MONO_HELP_VIEWER below)
+command -v xchm >/dev/null || DEBIAN_FRONTEND=noninteractive apt-get install -y -qq xchm >/dev/null
 dotnet build -v q -nologo 002_ELTATIX/ELTATIX.csproj
 dotnet build -v q -nologo stubs/DeviceSimulator/DeviceSimulator.csproj
 pids=()
@@ -16,11 +18,10 @@ mono stubs/DeviceSimulator/bin/Debug/net48/DeviceSimulator.exe "$scenario" &
 pids+=($!)
 if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:99
-  if [ ! -e /tmp/.X11-unix/X99 ]; then
-    Xvfb :99 -screen 0 1600x1000x24 &
-    pids+=($!)
-    sleep 1
-  fi
+  # an Xvfb already serving :99 makes this one exit, and that one is used
+  Xvfb :99 -screen 0 1600x1000x24 2>/dev/null &
+  pids+=($!)
+  sleep 1
 fi
 export MONO_IOMAP=all
 export MONO_HELP_VIEWER=${MONO_HELP_VIEWER:-xchm}

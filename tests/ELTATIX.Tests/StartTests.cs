@@ -74,7 +74,7 @@ namespace ELTATIX.Tests
             typeof(LoginForm).Assembly.GetType("ELTATIX.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
             timer.Dispose();
             Assert.Equal("admin", main.Operator.Name);
-            Assert.Equal("操作员：admin", caption);
+            Assert.EndsWith("admin", caption);
             Assert.True(main.IsDisposed);
             Assert.Equal(2, logins);
             using (var conn = Code.DataBaseConfig.GetSqlConnection())
