@@ -9,7 +9,7 @@ cd "$(dirname "$0")/.."
 scenario=$(realpath "${1:-stubs/DeviceSimulator/weighing.txt}")
 bash scripts/setup.sh
 # the help viewer Mono hands the .chm to (MONO_HELP_VIEWER below)
-command -v xchm >/dev/null || DEBIAN_FRONTEND=noninteractive apt-get install -y -qq xchm >/dev/null
+command -v xchm >/dev/null || { apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq xchm >/dev/null; }
 dotnet build -v q -nologo 002_ELTATIX/ELTATIX.csproj
 dotnet build -v q -nologo stubs/DeviceSimulator/DeviceSimulator.csproj
 pids=()
