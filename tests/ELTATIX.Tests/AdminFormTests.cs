@@ -13,6 +13,7 @@ using ELTATIX.Code;
 using ELTATIX.Localization;
 using ELTATIX.Model;
 using Xunit;
+using static ELTATIX.Tests.Ui;
 
 namespace ELTATIX.Tests
 {
@@ -38,8 +39,6 @@ namespace ELTATIX.Tests
             XtraMessageBox.Handler = null;
         }
 
-        private static string S(string key) => LocalizationHelper.GetString(LocalizationHelper.GetSource(Thread.CurrentThread.CurrentUICulture), key);
-
         private T Show<T>(T form) where T : Form
         {
             forms.Add(form);
@@ -47,18 +46,6 @@ namespace ELTATIX.Tests
             Application.DoEvents();
             return form;
         }
-
-        private static TC Ctl<TC>(Form form, string name) => (TC)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-
-        /// <summary>处理消息直到条件成立（最多 10 秒）</summary>
-        private static void Until(Func<bool> done)
-        {
-            var end = DateTime.Now.AddSeconds(10);
-            while (!done() && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(10); }
-            Assert.True(done());
-        }
-
-        private static void Click(Form form, string button) => Ctl<SimpleButton>(form, button).PerformClick();
 
         /// <summary>仓储调用放到线程池上等，免得续体排到被阻塞的界面线程</summary>
         private static T Db<T>(Func<Task<T>> call) => Task.Run(call).Result;
@@ -70,22 +57,22 @@ namespace ELTATIX.Tests
         {
             TestDb.Reset("en");
             var form = Show(new OperatorForm { currentUser = Admin() });
-            var grid = Ctl<GridView>(form, "gridView1");
+            var grid = Field<GridView>(form, "gridView1");
             Until(() => grid.RowCount == 1);
             Assert.Equal("Admin", ((OperatorModel)grid.GetRow(0)).RoleName);
 
-            Ctl<TextEdit>(form, "text_name").Text = "bob";
-            Ctl<TextEdit>(form, "text_trueName").Text = "Bob";
-            Ctl<TextEdit>(form, "text_pwd").Text = "b1";
-            Ctl<ComboBoxEdit>(form, "cb_role").SelectedIndex = 0;
+            Field<TextEdit>(form, "text_name").Text = "bob";
+            Field<TextEdit>(form, "text_trueName").Text = "Bob";
+            Field<TextEdit>(form, "text_pwd").Text = "b1";
+            Field<ComboBoxEdit>(form, "cb_role").SelectedIndex = 0;
             Click(form, "btn_add");
             Until(() => grid.RowCount == 2);
             Assert.Equal("User", ((OperatorModel)grid.GetRow(1)).RoleName);
 
             grid.FocusedRowHandle = 1;
-            Assert.Equal("bob", Ctl<TextEdit>(form, "text_name").Text);
-            Ctl<TextEdit>(form, "text_trueName").Text = "Robert";
-            Ctl<ComboBoxEdit>(form, "cb_role").SelectedIndex = 1;
+            Assert.Equal("bob", Field<TextEdit>(form, "text_name").Text);
+            Field<TextEdit>(form, "text_trueName").Text = "Robert";
+            Field<ComboBoxEdit>(form, "cb_role").SelectedIndex = 1;
             Click(form, "btn_save");
             Until(() => Db(() => new OperatorRepository().Get("bob", "b1"))?.TrueName == "Robert");
             Assert.Equal(0, Db(() => new OperatorRepository().Get("bob", "b1")).Role);
@@ -103,9 +90,9 @@ namespace ELTATIX.Tests
         public void OperatorForm_RefusesATakenName()
         {
             var form = Show(new OperatorForm { currentUser = Admin() });
-            Until(() => Ctl<GridView>(form, "gridView1").RowCount == 1);
-            Ctl<TextEdit>(form, "text_name").Text = "admin";
-            Ctl<TextEdit>(form, "text_pwd").Text = "x";
+            Until(() => Field<GridView>(form, "gridView1").RowCount == 1);
+            Field<TextEdit>(form, "text_name").Text = "admin";
+            Field<TextEdit>(form, "text_pwd").Text = "x";
             Click(form, "btn_add");
             Until(() => messages.Count == 1);
             Assert.Equal(S("nameExists"), messages[0]);
@@ -117,9 +104,9 @@ namespace ELTATIX.Tests
         {
             var admin = Admin();
             var form = Show(new ChangePwd { currentOperator = admin });
-            Ctl<TextEdit>(form, "text_oldPwd").Text = "admin";
-            Ctl<TextEdit>(form, "text_newPwd").Text = "n3w";
-            Ctl<TextEdit>(form, "text_confirmPwd").Text = "n3w";
+            Field<TextEdit>(form, "text_oldPwd").Text = "admin";
+            Field<TextEdit>(form, "text_newPwd").Text = "n3w";
+            Field<TextEdit>(form, "text_confirmPwd").Text = "n3w";
             Click(form, "btn_ok");
             Until(() => form.DialogResult == DialogResult.OK);
             var saved = Db(() => new OperatorRepository().Get("admin", "n3w"));
@@ -136,9 +123,9 @@ namespace ELTATIX.Tests
         public void ChangePwd_RefusesAWrongOldPasswordOrAMismatch(string oldPwd, string newPwd, string confirm, string message)
         {
             var form = Show(new ChangePwd { currentOperator = Admin() });
-            Ctl<TextEdit>(form, "text_oldPwd").Text = oldPwd;
-            Ctl<TextEdit>(form, "text_newPwd").Text = newPwd;
-            Ctl<TextEdit>(form, "text_confirmPwd").Text = confirm;
+            Field<TextEdit>(form, "text_oldPwd").Text = oldPwd;
+            Field<TextEdit>(form, "text_newPwd").Text = newPwd;
+            Field<TextEdit>(form, "text_confirmPwd").Text = confirm;
             Click(form, "btn_ok");
             Until(() => messages.Count == 1);
             Assert.Equal(S(message), messages[0]);
@@ -154,11 +141,11 @@ namespace ELTATIX.Tests
             Db(() => actions.Insert(new ActionsModel { Operator = "admin", Time = DateTime.Now, Info = "alpha new" }));
             Db(() => actions.Insert(new ActionsModel { Operator = "admin", Time = DateTime.Now, Info = "beta" }));
             var form = Show(new Actions.ActionsLog());
-            var grid = Ctl<GridView>(form, "gridView1");
+            var grid = Field<GridView>(form, "gridView1");
             Until(() => grid.RowCount == 2);
 
-            Ctl<TextEdit>(form, "text_key").Text = "alpha";
-            Ctl<DateEdit>(form, "date_start").EditValue = DateTime.Today.AddDays(-3);
+            Field<TextEdit>(form, "text_key").Text = "alpha";
+            Field<DateEdit>(form, "date_start").EditValue = DateTime.Today.AddDays(-3);
             Click(form, "btn_search");
             Until(() => grid.RowCount == 2 && ((ActionsModel)grid.GetRow(0)).Info == "alpha new");
             Assert.Equal("alpha old", ((ActionsModel)grid.GetRow(1)).Info);
@@ -173,7 +160,7 @@ namespace ELTATIX.Tests
             try
             {
                 var form = Show(new ServerSet { currentUser = Admin() });
-                var text = Ctl<TextEdit>(form, "text_conn");
+                var text = Field<TextEdit>(form, "text_conn");
                 Assert.Equal(original, text.Text);
                 text.Text = original + change;
                 Click(form, "btn_ok");
@@ -201,13 +188,13 @@ namespace ELTATIX.Tests
             TestDb.AddRecord(monday.AddDays(7).AddSeconds(-1), 2000);
             TestDb.AddRecord(monday.AddSeconds(-1), 9999);
             var form = Show(new ChartForm());
-            var series = Ctl<DevExpress.XtraCharts.ChartControl>(form, "chartControl1").Series[0];
+            var series = Field<DevExpress.XtraCharts.ChartControl>(form, "chartControl1").Series[0];
             Until(() => series.Points.Count == 7);
             Assert.Equal(Tools.GetWeek(DayOfWeek.Monday), series.Points[0].Argument);
             Assert.Equal(Tools.GetWeek(DayOfWeek.Sunday), series.Points[6].Argument);
             Assert.Equal(new[] { 3d, 0, 0, 0, 0, 0, 2 }, series.Points.Select(p => p.Values[0]));
 
-            Ctl<ComboBoxEdit>(form, "cb_type").SelectedIndex = 3;
+            Field<ComboBoxEdit>(form, "cb_type").SelectedIndex = 3;
             Until(() => series.Points.Count == 12);
             Assert.Equal(Tools.GetMonth(1), series.Points[0].Argument);
             var year = new[] { monday, monday.AddHours(12), monday.AddDays(7).AddSeconds(-1), monday.AddSeconds(-1) }

@@ -16,6 +16,7 @@ using HslCommunication.ModBus;
 using log4net.Appender;
 using log4net.Repository.Hierarchy;
 using Xunit;
+using static ELTATIX.Tests.Ui;
 
 namespace ELTATIX.Tests
 {
@@ -53,19 +54,6 @@ namespace ELTATIX.Tests
                         new { id, name = id + "#", port = 15320 + id });
                 for (int id = 2; id <= entrances; id++)
                     conn.Execute("INSERT INTO entrance (id, name, time) VALUES (@id, @name, NOW())", new { id, name = id + "号料口" });
-            }
-        }
-
-        private static T Field<T>(object form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-
-        private static void Pump(Func<bool> done, int ms)
-        {
-            var end = DateTime.Now.AddMilliseconds(ms);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
             }
         }
 

@@ -19,6 +19,7 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using Xunit;
+using static ELTATIX.Tests.Ui;
 
 namespace ELTATIX.Tests
 {
@@ -71,19 +72,10 @@ namespace ELTATIX.Tests
             return form;
         }
 
-        private static TC Ctl<TC>(Form form, string name) => (TC)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-
-        private static void Until(Func<bool> done)
-        {
-            var end = DateTime.Now.AddSeconds(10);
-            while (!done() && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(10); }
-            Assert.True(done());
-        }
-
         /// <summary>点按钮并等表格重新装好</summary>
         private static void Search(Form form, GridView view, string button = "btn_search")
         {
-            Ctl<SimpleButton>(form, button).PerformClick();
+            Field<SimpleButton>(form, button).PerformClick();
             Until(() => !view.LoadingPanelVisible);
         }
 
@@ -107,7 +99,7 @@ namespace ELTATIX.Tests
                 ((Button)dialog.AcceptButton).PerformClick();
             };
             timer.Start();
-            Ctl<SimpleButton>(form, button).PerformClick();
+            Field<SimpleButton>(form, button).PerformClick();
             timer.Dispose();
             return suggested;
         }
@@ -128,36 +120,36 @@ namespace ELTATIX.Tests
         {
             Seed();
             var form = Show(new RecordForm());
-            var view = Ctl<GridView>(form, "gridView1");
+            var view = Field<GridView>(form, "gridView1");
             Until(() => view.RowCount == 3);
             Assert.Equal(new[] { "N3", "N2", "N1" }, Rows<RecordDto>(view).Select(r => r.Number));
 
-            Ctl<TextEdit>(form, "text_key").Text = "N2";
+            Field<TextEdit>(form, "text_key").Text = "N2";
             Search(form, view);
             Assert.Equal("2#", Rows<RecordDto>(view).Single().DeviceName);
-            Ctl<TextEdit>(form, "text_key").Text = "";
+            Field<TextEdit>(form, "text_key").Text = "";
 
-            Ctl<LookUpEdit>(form, "cb_device").EditValue = 2;
+            Field<LookUpEdit>(form, "cb_device").EditValue = 2;
             Search(form, view);
             Assert.Equal("N2", Rows<RecordDto>(view).Single().Number);
-            Ctl<LookUpEdit>(form, "cb_device").ItemIndex = 0;
+            Field<LookUpEdit>(form, "cb_device").ItemIndex = 0;
 
-            Ctl<LookUpEdit>(form, "cb_entrance").EditValue = 2;
+            Field<LookUpEdit>(form, "cb_entrance").EditValue = 2;
             Search(form, view);
             Assert.Equal("N3", Rows<RecordDto>(view).Single().Number);
-            Ctl<LookUpEdit>(form, "cb_entrance").ItemIndex = 0;
+            Field<LookUpEdit>(form, "cb_entrance").ItemIndex = 0;
 
-            Ctl<LookUpEdit>(form, "cb_team").EditValue = 2;
+            Field<LookUpEdit>(form, "cb_team").EditValue = 2;
             Search(form, view);
             Assert.Equal("夜班", Rows<RecordDto>(view).Single().TeamName);
-            Ctl<LookUpEdit>(form, "cb_team").ItemIndex = 0;
+            Field<LookUpEdit>(form, "cb_team").ItemIndex = 0;
 
-            Ctl<DateEdit>(form, "date_start").EditValue = Today.AddDays(-1);
-            Ctl<DateEdit>(form, "date_end").EditValue = Today.AddDays(-1);
+            Field<DateEdit>(form, "date_start").EditValue = Today.AddDays(-1);
+            Field<DateEdit>(form, "date_end").EditValue = Today.AddDays(-1);
             Search(form, view);
             Assert.Equal(4f, Rows<RecordDto>(view).Single().NetWeight);
 
-            Ctl<DateEdit>(form, "date_end").EditValue = Today;
+            Field<DateEdit>(form, "date_end").EditValue = Today;
             Search(form, view);
             Assert.Equal(4, view.RowCount);
             var xls = Path.Combine(dir, "records.xls");
@@ -181,9 +173,9 @@ namespace ELTATIX.Tests
         {
             Seed();
             var form = Show(new ReportForm());
-            var view = Ctl<GridView>(form, "gridView1");
-            var range = Ctl<ComboBoxEdit>(form, "cb_range");
-            var types = Ctl<ComboBoxEdit>(form, "cb_types");
+            var view = Field<GridView>(form, "gridView1");
+            var range = Field<ComboBoxEdit>(form, "cb_range");
+            var types = Field<ComboBoxEdit>(form, "cb_types");
             Until(() => view.RowCount == 2);
             string Row(ReportDto r) => r.Time + " " + (r.Team ?? r.Device ?? r.Entrance) + " " + r.NetWeight;
             Assert.Equal(new[] { "21时 夜班 0.5", "9时 白班 3" }, Rows<ReportDto>(view).Select(Row));
@@ -198,7 +190,7 @@ namespace ELTATIX.Tests
             Search(form, view, "btn_pre");
             Search(form, view);
             Assert.Equal(new[] { "10时 1号料口 4" }, Rows<ReportDto>(view).Select(Row));
-            Assert.Equal(Today.AddDays(-1).ToString("yyyy-MM-dd") + " 0:00 至 24:00", Ctl<LabelControl>(form, "lbl_range").Text);
+            Assert.Equal(Today.AddDays(-1).ToString("yyyy-MM-dd") + " 0:00 至 24:00", Field<LabelControl>(form, "lbl_range").Text);
             Search(form, view, "btn_next");
             Search(form, view, "btn_next");
             Search(form, view);
@@ -223,7 +215,7 @@ namespace ELTATIX.Tests
                 Assert.Equal(inPeriod[period - 1] ? 0 : 4, Rows<ReportDto>(view).Sum(r => r.NetWeight), 2);
             }
             Assert.Equal(new DateTime(Today.Year - 1, 1, 1).ToString("yyyy-MM-dd") + " 0:00 至 " + new DateTime(Today.Year - 1, 12, 31).ToString("yyyy-MM-dd") + " 24:00",
-                Ctl<LabelControl>(form, "lbl_range").Text);
+                Field<LabelControl>(form, "lbl_range").Text);
         }
 
         [Fact]
@@ -233,7 +225,7 @@ namespace ELTATIX.Tests
             var effect = "[{\"Time\":\"2026-01-01T10:00:01\",\"Weight\":2500}]";
             new RecordRepository().Insert(new RecordModel { NetWeight = 2500, Device = 1, Entrance = 1, Team = 1, RecordData = samples, EffectData = effect });
             var form = Show(new RecordForm());
-            var view = Ctl<GridView>(form, "gridView1");
+            var view = Field<GridView>(form, "gridView1");
             Until(() => view.RowCount == 1);
 
             CurveForm curve = null;
@@ -249,7 +241,7 @@ namespace ELTATIX.Tests
             };
             timer.Start();
             view.FocusedRowHandle = 0;
-            var grid = Ctl<GridControl>(form, "gridControl1").Controls.OfType<DataGridView>().Single();
+            var grid = Field<GridControl>(form, "gridControl1").Controls.OfType<DataGridView>().Single();
             typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
             timer.Dispose();
 
@@ -264,10 +256,10 @@ namespace ELTATIX.Tests
         {
             Seed();
             var form = Show(new ReportForm());
-            var view = Ctl<GridView>(form, "gridView1");
+            var view = Field<GridView>(form, "gridView1");
             Until(() => view.RowCount == 2);
-            Ctl<ComboBoxEdit>(form, "cb_range").SelectedIndex = 2;
-            Ctl<ComboBoxEdit>(form, "cb_types").SelectedIndex = 1;
+            Field<ComboBoxEdit>(form, "cb_range").SelectedIndex = 2;
+            Field<ComboBoxEdit>(form, "cb_types").SelectedIndex = 1;
             Search(form, view);
 
             var xlsx = Path.Combine(dir, "report.xlsx");
@@ -275,7 +267,7 @@ namespace ELTATIX.Tests
             using (var file = File.OpenRead(xlsx))
                 Assert.IsType<XSSFWorkbook>(WorkbookFactory.Create(file));
 
-            Ctl<SimpleButton>(form, "btn_print").PerformClick();
+            Field<SimpleButton>(form, "btn_print").PerformClick();
             var document = Application.OpenForms.OfType<PrintPreviewDialog>().Select(d => d.Document)
                 .Concat(Application.OpenForms.OfType<PagePreviewForm>().Select(d => d.Document)).Single();
             var header = ((LinkDocument)document).Header.Select(b => b.Text).ToList();

@@ -12,6 +12,7 @@ using ELTATIX.Dto;
 using ELTATIX.Localization;
 using ELTATIX.Model;
 using Xunit;
+using static ELTATIX.Tests.Ui;
 
 namespace ELTATIX.Tests
 {
@@ -42,8 +43,6 @@ namespace ELTATIX.Tests
             XtraMessageBox.Handler = null;
         }
 
-        private static string S(string key) => LocalizationHelper.GetString(LocalizationHelper.GetSource(Thread.CurrentThread.CurrentUICulture), key);
-
         private T Show<T>(T form) where T : Form
         {
             forms.Add(form);
@@ -57,21 +56,9 @@ namespace ELTATIX.Tests
         {
             var host = Show(new Form { IsMdiContainer = true, Size = new System.Drawing.Size(1200, 800) });
             var live = view = Show(new RealTimeOneCarTwoEntanceForm { currentUser = admin, MdiParent = host });
-            Until(() => F<List<ValueDataModel>>(live, "viewDatas")?.Count == 1);
+            Until(() => Field<List<ValueDataModel>>(live, "viewDatas")?.Count == 1);
             return host;
         }
-
-        private static T F<T>(object form, string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-
-        /// <summary>处理消息直到条件成立（最多 10 秒）</summary>
-        private static void Until(Func<bool> done)
-        {
-            var end = DateTime.Now.AddSeconds(10);
-            while (!done() && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(10); }
-            Assert.True(done());
-        }
-
-        private static void Click(Form form, string button) => F<SimpleButton>(form, button).PerformClick();
 
         private static List<string> Log() => new ActionsRepository().GetList(null, null, null).Result.Select(a => a.Info).ToList();
 
@@ -80,28 +67,28 @@ namespace ELTATIX.Tests
         {
             var host = Host(out var view);
             var form = Show(new DeviceForm { currentUser = admin, MdiParent = host });
-            var grid = F<GridView>(form, "gridView1");
+            var grid = Field<GridView>(form, "gridView1");
             Until(() => grid.RowCount == 1);
 
             grid.FocusedRowHandle = 0;
-            Assert.Equal("1#", F<TextEdit>(form, "text_name").Text);
-            F<TextEdit>(form, "text_name").Text = "A#";
-            F<SpinEdit>(form, "spin_port").Value = 15023;
-            F<SpinEdit>(form, "spin_tare").Value = 480;
+            Assert.Equal("1#", Field<TextEdit>(form, "text_name").Text);
+            Field<TextEdit>(form, "text_name").Text = "A#";
+            Field<SpinEdit>(form, "spin_port").Value = 15023;
+            Field<SpinEdit>(form, "spin_tare").Value = 480;
             Click(form, "btn_save");
-            Until(() => F<List<ValueDataModel>>(view, "viewDatas")[0].DeviceName == "A#");
+            Until(() => Field<List<ValueDataModel>>(view, "viewDatas")[0].DeviceName == "A#");
             var saved = new DeviceRepository().GetList().Single();
             Assert.Equal(new object[] { "A#", "01", "127.0.0.1", 15023, 480 }, new object[] { saved.Name, saved.Code, saved.Ip, saved.Port, saved.TareWeight });
 
             // 实时界面只认启动时的设备：新加的设备写入数据库，并提示重新打开实时界面
-            F<TextEdit>(form, "text_name").Text = "B#";
+            Field<TextEdit>(form, "text_name").Text = "B#";
             Click(form, "btn_add");
             Until(() => grid.RowCount == 2 && messages.Count == 1);
             Assert.Equal(S("reopenRealTime"), messages[0]);
 
             grid.FocusedRowHandle = 1;
             Click(form, "btn_delete");
-            Until(() => grid.RowCount == 1 && F<List<DeviceModel>>(view, "devices").Count == 1);
+            Until(() => grid.RowCount == 1 && Field<List<DeviceModel>>(view, "devices").Count == 1);
             Assert.Equal(new[] { "删除设备：B#", "新增设备：B#", "修改设备：A#" }, Log());
             Assert.All(new ActionsRepository().GetList(null, null, null).Result, a => Assert.Equal(new[] { "admin", "管理员" }, new[] { a.Operator, a.RoleName }));
         }
@@ -110,8 +97,8 @@ namespace ELTATIX.Tests
         public void DeviceForm_RefusesATakenName_AndWritesNothing()
         {
             var form = Show(new DeviceForm { currentUser = admin });
-            Until(() => F<GridView>(form, "gridView1").RowCount == 1);
-            F<TextEdit>(form, "text_name").Text = "1#";
+            Until(() => Field<GridView>(form, "gridView1").RowCount == 1);
+            Field<TextEdit>(form, "text_name").Text = "1#";
             Click(form, "btn_add");
             Until(() => messages.Count == 1);
             Assert.Equal(S("nameTaken"), messages[0]);
@@ -124,20 +111,20 @@ namespace ELTATIX.Tests
         {
             var host = Host(out var view);
             var form = Show(new EntranceForm { currentUser = admin, MdiParent = host });
-            var grid = F<GridView>(form, "gridView1");
+            var grid = Field<GridView>(form, "gridView1");
             Until(() => grid.RowCount == 2);
 
             grid.FocusedRowHandle = 1;
-            F<TextEdit>(form, "text_name").Text = "南料口";
+            Field<TextEdit>(form, "text_name").Text = "南料口";
             Click(form, "btn_save");
-            Until(() => F<DevExpress.XtraLayout.SimpleLabelItem>(view, "lbl_1_entrance_2_name").Text == "南料口");
+            Until(() => Field<DevExpress.XtraLayout.SimpleLabelItem>(view, "lbl_1_entrance_2_name").Text == "南料口");
 
-            F<TextEdit>(form, "text_name").Text = "3号料口";
+            Field<TextEdit>(form, "text_name").Text = "3号料口";
             Click(form, "btn_add");
-            Until(() => F<List<EntranceModel>>(view, "entrances").Count == 3);
+            Until(() => Field<List<EntranceModel>>(view, "entrances").Count == 3);
             grid.FocusedRowHandle = 2;
             Click(form, "btn_delete");
-            Until(() => F<List<EntranceModel>>(view, "entrances").Count == 2);
+            Until(() => Field<List<EntranceModel>>(view, "entrances").Count == 2);
             Assert.Equal(new[] { "1号料口", "南料口" }, new EntranceRepository().GetList().Select(c => c.Name));
             Assert.Equal(new[] { "删除料口：3号料口", "新增料口：3号料口", "修改料口：南料口" }, Log());
             Assert.Equal(new[] { string.Format(S("confirmDelete"), "3号料口") }, messages);
@@ -147,8 +134,8 @@ namespace ELTATIX.Tests
         public void EntranceForm_RefusesAnEmptyName()
         {
             var form = Show(new EntranceForm { currentUser = admin });
-            Until(() => F<GridView>(form, "gridView1").RowCount == 2);
-            F<TextEdit>(form, "text_name").Text = " ";
+            Until(() => Field<GridView>(form, "gridView1").RowCount == 2);
+            Field<TextEdit>(form, "text_name").Text = " ";
             Click(form, "btn_add");
             Until(() => messages.Count == 1);
             Assert.Equal(S("nameRequired"), messages[0]);
@@ -161,26 +148,26 @@ namespace ELTATIX.Tests
         {
             var host = Host(out var view);
             var form = Show(new TeamForm { currentUser = admin, MdiParent = host });
-            var grid = F<GridView>(form, "gridView1");
+            var grid = Field<GridView>(form, "gridView1");
             Until(() => grid.RowCount == 2);
 
             // 夜班改为 20:00 至次日 06:00（结束早于开始）
             grid.FocusedRowHandle = 1;
-            Assert.Equal(20, F<TimeEdit>(form, "time_start").Time.Hour);
-            F<TimeEdit>(form, "time_end").Time = DateTime.Today.AddHours(6);
+            Assert.Equal(20, Field<TimeEdit>(form, "time_start").Time.Hour);
+            Field<TimeEdit>(form, "time_end").Time = DateTime.Today.AddHours(6);
             Click(form, "btn_save");
-            Until(() => F<List<TeamModel>>(view, "teams").Any(t => t.EndTime == "06:00"));
+            Until(() => Field<List<TeamModel>>(view, "teams").Any(t => t.EndTime == "06:00"));
             var night = new TeamRepository().GetList()[1];
             Assert.Equal(new[] { "夜班", "20:00", "06:00" }, new[] { night.Name, night.StartTime, night.EndTime });
 
-            F<TextEdit>(form, "text_name").Text = "中班";
-            F<TimeEdit>(form, "time_start").Time = DateTime.Today.AddHours(12);
-            F<TimeEdit>(form, "time_end").Time = DateTime.Today.AddHours(13.5);
+            Field<TextEdit>(form, "text_name").Text = "中班";
+            Field<TimeEdit>(form, "time_start").Time = DateTime.Today.AddHours(12);
+            Field<TimeEdit>(form, "time_end").Time = DateTime.Today.AddHours(13.5);
             Click(form, "btn_add");
-            Until(() => F<List<TeamModel>>(view, "teams").Any(t => t.Name == "中班" && t.StartTime == "12:00" && t.EndTime == "13:30"));
+            Until(() => Field<List<TeamModel>>(view, "teams").Any(t => t.Name == "中班" && t.StartTime == "12:00" && t.EndTime == "13:30"));
             grid.FocusedRowHandle = 2;
             Click(form, "btn_delete");
-            Until(() => F<List<TeamModel>>(view, "teams").Count == 2);
+            Until(() => Field<List<TeamModel>>(view, "teams").Count == 2);
             Assert.Equal(new[] { "删除班次：中班", "新增班次：中班", "修改班次：夜班" }, Log());
             Assert.Equal(new[] { string.Format(S("confirmDelete"), "中班") }, messages);
         }
@@ -191,14 +178,14 @@ namespace ELTATIX.Tests
             Host(out var view);
             // MainForm 以无 Owner 的对话框打开它
             var form = Show(new SystemSetForm { currentUser = admin });
-            Assert.Equal(0, F<SpinEdit>(form, "spin_min").Value);
-            F<SpinEdit>(form, "spin_min").Value = 50;
-            F<SpinEdit>(form, "spin_max").Value = 3000;
+            Assert.Equal(0, Field<SpinEdit>(form, "spin_min").Value);
+            Field<SpinEdit>(form, "spin_min").Value = 50;
+            Field<SpinEdit>(form, "spin_max").Value = 3000;
             Click(form, "btn_save");
             Until(() => form.DialogResult == DialogResult.OK);
             var config = new ConfigRepository().Get();
             Assert.Equal(new[] { 50, 3000 }, new[] { config.PutThresholdMin, config.PutThresholdMax });
-            Assert.Equal(50, F<ConfigDto>(view, "config").PutThresholdMin);
+            Assert.Equal(50, Field<ConfigDto>(view, "config").PutThresholdMin);
             Assert.Equal(new[] { S("saveSucceeded") }, messages);
             Assert.Equal(new[] { "修改阈值：下限 50，上限 3000" }, Log());
         }
