@@ -7,9 +7,7 @@
  * Word order: Write(address, int[]) stores each int in two registers, LOW WORD FIRST (CDAB), the
  * order in which the program's clients decode 32-bit values (ReverseWordTrans with CDAB).
  * The RTU side reads the port from its own thread (Mono's SerialPort raises no DataReceived);
- * a silence of 50 ms ends a frame. Mono's SerialPort.Open fails on a pseudo-terminal (such as
- * socat's pty pair: its modem-line ioctl gives ENOTTY); a pty has no line settings, so there the
- * port is read and written as a plain file, and frames are found by length and CRC alone.
+ * a silence of 50 ms ends a frame.
  */
 using System;
 using System.Collections.Generic;
@@ -56,18 +54,9 @@ namespace HslCommunication.ModBus
             var port = new SerialPort();
             configure(port);
             port.ReadTimeout = 50;
-            Stream stream;
-            try
-            {
-                port.Open();
-                stream = port.BaseStream;
-                serialPort = port;
-            }
-            catch (IOException) when (File.Exists(port.PortName))
-            {
-                stream = new FileStream(port.PortName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
-                serialPort = stream;
-            }
+            port.Open();
+            Stream stream = port.BaseStream;
+            serialPort = port;
             running = true;
             Run(() => RtuLoop(stream));
             LogNet?.WriteInfo("modbus rtu server started on " + port.PortName);
