@@ -57,13 +57,7 @@ namespace ELTATIX
             model.Pwd = text_newPwd.Text;
             await operatorRepository.Update(model);
             currentOperator.Pwd = model.Pwd;
-            await new ActionsRepository().Insert(new ActionsModel
-            {
-                Operator = currentOperator.Name,
-                RoleName = currentOperator.RoleName,
-                Time = DateTime.Now,
-                Info = L.GetString("changePwd")
-            });
+            await new ActionsRepository().Insert(currentOperator, L.GetString("changePwd"));
             XtraMessageBox.Show(L.GetString("saveSucceeded"), L.GetString("notification"), MessageBoxButtons.OK, MessageBoxIcon.Information);
             DialogResult = DialogResult.OK;
         }

@@ -49,13 +49,7 @@ namespace ELTATIX
             }
             // 角色名按界面语言显示
             model.Language = Thread.CurrentThread.CurrentUICulture.Name;
-            await new ActionsRepository().Insert(new ActionsModel
-            {
-                Operator = model.Name,
-                RoleName = model.RoleName,
-                Time = DateTime.Now,
-                Info = L.GetString("loginLog")
-            });
+            await new ActionsRepository().Insert(model, L.GetString("loginLog"));
             Operator = model;
             DialogResult = DialogResult.OK;
         }

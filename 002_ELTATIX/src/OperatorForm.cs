@@ -147,13 +147,7 @@ namespace ELTATIX
         /// </summary>
         async System.Threading.Tasks.Task WriteLog(string info)
         {
-            await actionsRepository.Insert(new ActionsModel
-            {
-                Operator = currentUser?.Name,
-                RoleName = currentUser?.RoleName,
-                Time = DateTime.Now,
-                Info = info
-            });
+            await actionsRepository.Insert(currentUser, info);
         }
     }
 }

@@ -67,13 +67,7 @@ namespace ELTATIX
         private async void btn_ok_Click(object sender, EventArgs e)
         {
             if (!await TestConnection()) return;
-            await new ActionsRepository().Insert(new ActionsModel
-            {
-                Operator = currentUser?.Name,
-                RoleName = currentUser?.RoleName,
-                Time = DateTime.Now,
-                Info = L.GetString("serverSet")
-            });
+            await new ActionsRepository().Insert(currentUser, L.GetString("serverSet"));
             Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
             config.ConnectionStrings.ConnectionStrings["myconn"].ConnectionString = text_conn.Text.Trim();
             config.Save(ConfigurationSaveMode.Modified);

@@ -51,13 +51,7 @@ namespace ELTATIX
                 PutThresholdMax = (int)spin_max.Value
             };
             await configRepository.UpdateThresholdAsync(config);
-            await actionsRepository.Insert(new ActionsModel
-            {
-                Operator = currentUser?.Name,
-                RoleName = currentUser?.RoleName,
-                Time = DateTime.Now,
-                Info = string.Format(L.GetString("logSetThreshold"), config.PutThresholdMin, config.PutThresholdMax)
-            });
+            await actionsRepository.Insert(currentUser, string.Format(L.GetString("logSetThreshold"), config.PutThresholdMin, config.PutThresholdMax));
             var text = RealTimeViews.Reload(this, "ChangeConfigInfo") ? "saveSucceeded" : "reopenRealTime";
             XtraMessageBox.Show(L.GetString(text), L.GetString("notification"), MessageBoxButtons.OK, MessageBoxIcon.Information);
             DialogResult = DialogResult.OK;

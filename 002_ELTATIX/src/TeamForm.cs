@@ -135,13 +135,7 @@ namespace ELTATIX
         /// </summary>
         async Task Changed(string info)
         {
-            await actionsRepository.Insert(new ActionsModel
-            {
-                Operator = currentUser?.Name,
-                RoleName = currentUser?.RoleName,
-                Time = DateTime.Now,
-                Info = info
-            });
+            await actionsRepository.Insert(currentUser, info);
             BindGrid();
             if (!RealTimeViews.Reload(this, "ChangeTeamInfo"))
             {

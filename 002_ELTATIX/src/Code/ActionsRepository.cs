@@ -24,6 +24,12 @@ namespace ELTATIX.Code
             }
         }
 
+        /// <summary>
+        /// 写一条操作日志：操作员及其角色名、当前时间、所做的事
+        /// </summary>
+        public Task<int> Insert(OperatorModel user, string info) =>
+            Insert(new ActionsModel { Operator = user?.Name, RoleName = user?.RoleName, Time = DateTime.Now, Info = info });
+
         public async Task<List<ActionsModel>> GetList(string keyWord, DateTime? startTime, DateTime? endTime)
         {
             // The 1=1 lets each optional filter start with "and".
