@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Installs what the program and its tests need (Mono, MariaDB, Xvfb, fonts, audio null device),
-# starts MariaDB and creates the databases: eltatix (program: schema + seed) and dorralio (part 001).
-# --fresh drops both databases first (tests); without it existing data stays.
+# starts MariaDB and creates the databases: eltatix (program: schema + seed) and dorralio (part 001),
+# and the tests' own copies eltatix_test and dorralio_test.
+# --fresh drops the two test databases first; the program's data always stays.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 need=()
@@ -26,22 +27,28 @@ fi
 
 fresh=${1:-}
 db() { mysql -uroot "$@"; }
-for name in eltatix dorralio; do
-  [ "$fresh" = "--fresh" ] && db -e "DROP DATABASE IF EXISTS $name"
-done
+if [ "$fresh" = "--fresh" ]; then
+  db -e "DROP DATABASE IF EXISTS eltatix_test; DROP DATABASE IF EXISTS dorralio_test"
+fi
 db <<'SQL'
 CREATE USER IF NOT EXISTS 'eltatix'@'localhost' IDENTIFIED BY 'eltatix';
 CREATE USER IF NOT EXISTS 'eltatix'@'127.0.0.1' IDENTIFIED BY 'eltatix';
 GRANT ALL PRIVILEGES ON eltatix.* TO 'eltatix'@'localhost', 'eltatix'@'127.0.0.1';
 GRANT ALL PRIVILEGES ON dorralio.* TO 'eltatix'@'localhost', 'eltatix'@'127.0.0.1';
+GRANT ALL PRIVILEGES ON eltatix_test.* TO 'eltatix'@'localhost', 'eltatix'@'127.0.0.1';
+GRANT ALL PRIVILEGES ON dorralio_test.* TO 'eltatix'@'localhost', 'eltatix'@'127.0.0.1';
 FLUSH PRIVILEGES;
 SQL
-if ! db -e "USE eltatix" 2>/dev/null; then
-  db -e "CREATE DATABASE eltatix DEFAULT CHARACTER SET utf8mb4"
-  db eltatix < 002_ELTATIX/sql/schema.sql
-  db eltatix < 002_ELTATIX/sql/seed.sql
-fi
-if [ -f 001_DORRALIO/sql/schema.sql ] && ! db -e "USE dorralio" 2>/dev/null; then
-  db -e "CREATE DATABASE dorralio DEFAULT CHARACTER SET utf8mb4"
-  db dorralio < 001_DORRALIO/sql/schema.sql
-fi
+for name in eltatix eltatix_test; do
+  if ! db -e "USE $name" 2>/dev/null; then
+    db -e "CREATE DATABASE $name DEFAULT CHARACTER SET utf8mb4"
+    db $name < 002_ELTATIX/sql/schema.sql
+    db $name < 002_ELTATIX/sql/seed.sql
+  fi
+done
+for name in dorralio dorralio_test; do
+  if ! db -e "USE $name" 2>/dev/null; then
+    db -e "CREATE DATABASE $name DEFAULT CHARACTER SET utf8mb4"
+    db $name < 001_DORRALIO/sql/schema.sql
+  fi
+done

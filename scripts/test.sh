@@ -7,6 +7,7 @@ command -v dotnet >/dev/null || { echo "the .NET SDK (dotnet) is required"; exit
 export MONO_IOMAP=all
 if [ -z "${DISPLAY:-}" ]; then
   Xvfb :97 -screen 0 1600x1000x24 >/dev/null 2>&1 &
+  trap "kill $! 2>/dev/null || true" EXIT
   export DISPLAY=:97
   sleep 1
 fi

@@ -133,17 +133,18 @@ namespace ELTATIX
                 return;
             }
             await deviceRepository.Delete(selected.Id);
-            await Changed(string.Format(L.GetString("logDeleteDevice"), selected.Name));
+            // 多设备的实时界面每台设备一个读数线程，删掉的设备还在被读：只有单料口界面重新读取，其他的提示重新打开
+            await Changed(string.Format(L.GetString("logDeleteDevice"), selected.Name), "RealTimeOneCarForm");
         }
 
         /// <summary>
         /// 改动之后：写操作日志，刷新列表，让打开的实时界面重新读取设备
         /// </summary>
-        async Task Changed(string info)
+        async Task Changed(string info, string onlyView = null)
         {
             await actionsRepository.Insert(currentUser, info);
             BindGrid();
-            if (!RealTimeViews.Reload(this, "ChangeDeviceInfo"))
+            if (!RealTimeViews.Reload(this, "ChangeDeviceInfo", onlyView))
             {
                 XtraMessageBox.Show(L.GetString("reopenRealTime"), L.GetString("notification"), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }

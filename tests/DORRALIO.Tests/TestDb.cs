@@ -7,7 +7,7 @@ using Xunit;
 namespace DORRALIO.Tests
 {
     /// <summary>
-    /// 测试数据库（myconn = dorralio，由 001_DORRALIO/sql/schema.sql 建表）
+    /// 测试数据库（myconn = dorralio_test，由 001_DORRALIO/sql/schema.sql 建表）
     /// </summary>
     public static class TestDb
     {

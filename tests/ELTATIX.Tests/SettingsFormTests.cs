@@ -88,9 +88,39 @@ namespace ELTATIX.Tests
 
             grid.FocusedRowHandle = 1;
             Click(form, "btn_delete");
-            Until(() => grid.RowCount == 1 && Field<List<DeviceModel>>(view, "devices").Count == 1);
+            Until(() => grid.RowCount == 1 && messages.Count == 3);
+            Assert.Equal(S("reopenRealTime"), messages[2]);
             Assert.Equal(new[] { "删除设备：B#", "新增设备：B#", "修改设备：A#" }, Log());
             Assert.All(new ActionsRepository().GetList(null, null, null).Result, a => Assert.Equal(new[] { "admin", "管理员" }, new[] { a.Operator, a.RoleName }));
+        }
+
+        [Fact]
+        public void DeviceForm_DeletingADeviceTheLiveViewPolls_KeepsItPollingAndAsksToReopenIt()
+        {
+            using (var conn = DataBaseConfig.GetSqlConnection())
+            {
+                conn.Execute("UPDATE device SET port=15321 WHERE id=1");
+                conn.Execute("INSERT INTO device (id, ip, name, port, time, code, tareweight) VALUES (2, '127.0.0.1', '2#', 15322, NOW(), '02', 0)");
+            }
+            using (var sim = new DeviceSimulator.Simulator())
+            {
+                // 2 号仪表的净重每 0.5 s 在 1000 与 3000 之间切换
+                sim.Start(new[] { "0 15321 net 500", "0 15322 net 1000", "500 15322 net 3000", "1000 loop" });
+                var host = Show(new Form { IsMdiContainer = true, Size = new System.Drawing.Size(1200, 800) });
+                var view = Show(new RealTimeTwoCarForm { currentUser = admin, MdiParent = host });
+                Func<int?> net2 = () => Field<List<ValueDataModel>>(view, "viewDatas")?.FirstOrDefault(c => c.DeviceId == 2)?.NetWeight;
+                Until(() => net2() == 3000);
+                var form = Show(new DeviceForm { currentUser = admin, MdiParent = host });
+                var grid = Field<GridView>(form, "gridView1");
+                Until(() => grid.RowCount == 2);
+                grid.FocusedRowHandle = 1;
+                Click(form, "btn_delete");
+                Until(() => grid.RowCount == 1 && messages.Count == 2);
+                Assert.Equal(S("reopenRealTime"), messages[1]);
+                // 界面照旧读 2 号仪表，直到重新打开
+                Until(() => net2() == 1000);
+                Until(() => net2() == 3000);
+            }
         }
 
         [Fact]
