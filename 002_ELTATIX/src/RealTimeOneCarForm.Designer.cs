@@ -18,6 +18,7 @@ namespace ELTATIX
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RealTimeOneCarForm));
             DevExpress.XtraCharts.XYDiagram xyDiagram1 = new DevExpress.XtraCharts.XYDiagram();
             DevExpress.XtraCharts.PointSeriesLabel pointSeriesLabel1 = new DevExpress.XtraCharts.PointSeriesLabel();
             DevExpress.XtraCharts.AreaSeriesView areaSeriesView1 = new DevExpress.XtraCharts.AreaSeriesView();
@@ -125,7 +126,7 @@ namespace ELTATIX
             // 
             this.lbl_isOnline.Location = new System.Drawing.Point(50, 73);
             this.lbl_isOnline.Name = "lbl_isOnline";
-            this.lbl_isOnline.Text = "异常";
+            resources.ApplyResources(this.lbl_isOnline, "lbl_isOnline");
             // 
             // pic_lw
             // 
@@ -140,7 +141,7 @@ namespace ELTATIX
             // 
             this.labelControl1.Location = new System.Drawing.Point(160, 73);
             this.labelControl1.Name = "labelControl1";
-            this.labelControl1.Text = "料位";
+            resources.ApplyResources(this.labelControl1, "labelControl1");
             // 
             // pic_wd
             // 
@@ -155,7 +156,7 @@ namespace ELTATIX
             // 
             this.labelControl2.Location = new System.Drawing.Point(270, 73);
             this.labelControl2.Name = "labelControl2";
-            this.labelControl2.Text = "温度";
+            resources.ApplyResources(this.labelControl2, "labelControl2");
             // 
             // pic_yj
             // 
@@ -170,13 +171,13 @@ namespace ELTATIX
             // 
             this.lbl_yj.Location = new System.Drawing.Point(380, 73);
             this.lbl_yj.Name = "lbl_yj";
-            this.lbl_yj.Text = "预警";
+            resources.ApplyResources(this.lbl_yj, "lbl_yj");
             // 
             // labelControl3
             // 
             this.labelControl3.Location = new System.Drawing.Point(20, 115);
             this.labelControl3.Name = "labelControl3";
-            this.labelControl3.Text = "班次：";
+            resources.ApplyResources(this.labelControl3, "labelControl3");
             // 
             // lbl_team
             // 
@@ -188,7 +189,7 @@ namespace ELTATIX
             // 
             this.labelControl4.Location = new System.Drawing.Point(560, 15);
             this.labelControl4.Name = "labelControl4";
-            this.labelControl4.Text = "净重";
+            resources.ApplyResources(this.labelControl4, "labelControl4");
             // 
             // lbl_netWeight
             // 
@@ -236,31 +237,31 @@ namespace ELTATIX
             // 
             this.labelControl6.Location = new System.Drawing.Point(400, 25);
             this.labelControl6.Name = "labelControl6";
-            this.labelControl6.Text = "今日";
+            resources.ApplyResources(this.labelControl6, "labelControl6");
             // 
             // lbl_entrance_daily
             // 
             this.lbl_entrance_daily.Location = new System.Drawing.Point(460, 25);
             this.lbl_entrance_daily.Name = "lbl_entrance_daily";
-            this.lbl_entrance_daily.Text = "0 斗, 0.00T";
+            resources.ApplyResources(this.lbl_entrance_daily, "lbl_entrance_daily");
             // 
             // labelControl7
             // 
             this.labelControl7.Location = new System.Drawing.Point(400, 60);
             this.labelControl7.Name = "labelControl7";
-            this.labelControl7.Text = "本班";
+            resources.ApplyResources(this.labelControl7, "labelControl7");
             // 
             // lbl_entrance_team
             // 
             this.lbl_entrance_team.Location = new System.Drawing.Point(460, 60);
             this.lbl_entrance_team.Name = "lbl_entrance_team";
-            this.lbl_entrance_team.Text = "0 斗, 0.00T";
+            resources.ApplyResources(this.lbl_entrance_team, "lbl_entrance_team");
             // 
             // labelControl8
             // 
             this.labelControl8.Location = new System.Drawing.Point(640, 25);
             this.labelControl8.Name = "labelControl8";
-            this.labelControl8.Text = "本班累计";
+            resources.ApplyResources(this.labelControl8, "labelControl8");
             // 
             // lbl_total
             // 
@@ -318,6 +319,7 @@ namespace ELTATIX
             // 
             // RealTimeOneCarForm
             // 
+            resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.ClientSize = new System.Drawing.Size(900, 600);
             this.Controls.Add(this.chartControl1);
@@ -325,7 +327,6 @@ namespace ELTATIX
             this.Controls.Add(this.panel_device);
             this.DoubleBuffered = true;
             this.Name = "RealTimeOneCarForm";
-            this.Text = "实时监控";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.RealTimeForm_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.RealTimeForm_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.pic_isOnline.Properties)).EndInit();

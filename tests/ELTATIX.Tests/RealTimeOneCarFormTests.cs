@@ -89,5 +89,14 @@ namespace ELTATIX.Tests
             Assert.Null(Field(form, "clientThread"));
             Assert.Equal("没有设备", ((LabelControl)Field(form, "lbl_devcieName")).Text);
         }
+
+        [Fact]
+        public void EnglishCaptionsUnderEn()
+        {
+            TestDb.Reset("en");
+            var form = Open();
+            Assert.Equal("Live view", form.Text);
+            Assert.Equal("Net weight", ((LabelControl)Field(form, "labelControl4")).Text);
+        }
     }
 }
