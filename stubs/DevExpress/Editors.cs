@@ -79,8 +79,6 @@ namespace DevExpress.XtraEditors
 
         public char PasswordChar { get => owner.PasswordChar; set => owner.PasswordChar = value; }
 
-        public bool UseSystemPasswordChar { get => owner.UseSystemPasswordChar; set => owner.UseSystemPasswordChar = value; }
-
         public bool ReadOnly { get => owner.ReadOnly; set => owner.ReadOnly = value; }
 
         public int MaxLength { get => owner.MaxLength; set => owner.MaxLength = value; }

@@ -1,7 +1,7 @@
 /*
  * Stand-in for the DevExpress number and time editors the settings screens use (XtraEditors
  * SpinEdit and TimeEdit), built on System.Windows.Forms: SpinEdit is a NumericUpDown whose
- * Properties.MinValue/MaxValue bound it, TimeEdit a DateTimePicker with up/down buttons showing
+ * Properties.MaxValue bounds it, TimeEdit a DateTimePicker with up/down buttons showing
  * hours and minutes. Only the members the program's files call.
  */
 using System;
@@ -42,8 +42,6 @@ namespace DevExpress.XtraEditors.Repository
         private readonly NumericUpDown owner;
 
         public RepositoryItemSpinEdit(NumericUpDown owner) { this.owner = owner; }
-
-        public decimal MinValue { get => owner.Minimum; set => owner.Minimum = value; }
 
         public decimal MaxValue { get => owner.Maximum; set => owner.Maximum = value; }
 

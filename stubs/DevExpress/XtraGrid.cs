@@ -3,7 +3,7 @@
  * System.Windows.Forms: GridControl is a UserControl hosting a DataGridView. The rows are the items
  * of DataSource (any IEnumerable or IListSource); each visible GridColumn shows the property named
  * by its FieldName, formatted with its DisplayFormat, under its Caption. It also keeps the focused
- * row, a footer line with the columns' summaries (chosen from its right-click menu), a "loading"
+ * row, a footer line with the columns' summaries, a "loading"
  * panel, the column layout saved to and restored from XML, and exports the shown rows to .xls/.xlsx
  * with NPOI.
  */
@@ -54,7 +54,6 @@ namespace DevExpress.XtraGrid
             Footer.Height = 22;
             Footer.Visible = false;
             Footer.Paint += (s, e) => (mainView as GridView)?.PaintFooter(e.Graphics);
-            Footer.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) (mainView as GridView)?.ShowFooterMenu(e.Location); };
             loading.Text = "Loading...";
             loading.AutoSize = true;
             loading.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
@@ -517,23 +516,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (rect.Width > 0)
                     TextRenderer.DrawText(g, text, grid.Font, new Rectangle(rect.X + 2, 0, rect.Width - 4, GridControl.Footer.Height), grid.ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
             }
-        }
-
-        /// <summary>页脚右键菜单：选择该列的汇总方式，通知 Layout（可随布局保存）</summary>
-        internal void ShowFooterMenu(Point location)
-        {
-            var gc = hooked?.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => hooked.GetColumnDisplayRectangle(c.Index, false).Left <= location.X && location.X < hooked.GetColumnDisplayRectangle(c.Index, false).Right);
-            if (!(gc?.Tag is GridColumn column)) return;
-            var menu = new ContextMenuStrip();
-            foreach (var type in new[] { SummaryItemType.Sum, SummaryItemType.Min, SummaryItemType.Max, SummaryItemType.Count, SummaryItemType.Average, SummaryItemType.None })
-                menu.Items.Add(type.ToString(), null, (s, e) =>
-                {
-                    column.Summary.Clear();
-                    column.Summary.Add(new GridColumnSummaryItem(type, column.FieldName, null));
-                    GridControl.Footer.Invalidate();
-                    RaiseLayout();
-                });
-            menu.Show(GridControl.Footer, location);
         }
 
         /// <summary>列的汇总文本（求和、计数、最小、最大、平均）</summary>

@@ -2,8 +2,7 @@
  * A stand-in for HslCommunication's ModbusTcpServer, written from the program's callers: a Modbus
  * slave with one table of 65536 16-bit registers, served over TCP (ServerStart) and over a serial
  * port as Modbus RTU (StartModbusRtu). Function 3 and function 4 both read that one table;
- * functions 6 and 16 write it; other functions get exception 1. TCP answers any unit id, RTU only
- * frames addressed to Station.
+ * other functions get exception 1. TCP answers any unit id, RTU only frames addressed to Station.
  * Word order: Write(address, int[]) stores each int in two registers, LOW WORD FIRST (CDAB), the
  * order in which the program's clients decode 32-bit values (ReverseWordTrans with CDAB).
  * The RTU side reads the port from its own thread (Mono's SerialPort raises no DataReceived);
@@ -160,8 +159,9 @@ namespace HslCommunication.ModBus
                     catch (TimeoutException) { buffer.Clear(); continue; }
                     if (n == 0) return;
                     for (int i = 0; i < n; i++) buffer.Add(chunk[i]);
-                    int need;
-                    while (buffer.Count >= 2 && buffer.Count >= (need = RtuRequestLength(buffer)))
+                    // 读请求帧：站号、功能码、地址、数量、CRC，共 8 字节
+                    const int need = 8;
+                    while (buffer.Count >= need)
                     {
                         var frame = buffer.GetRange(0, need).ToArray();
                         if (ModbusHelper.Crc16(frame, need - 2) != (frame[need - 2] | (frame[need - 1] << 8)))
@@ -191,36 +191,18 @@ namespace HslCommunication.ModBus
             }
         }
 
-        /// <summary>RTU 请求帧长度：功能码 15/16 带字节数，其余 8 字节。</summary>
-        private static int RtuRequestLength(List<byte> buffer)
-        {
-            if (buffer[1] != 15 && buffer[1] != 16) return 8;
-            return buffer.Count >= 7 ? 9 + buffer[6] : int.MaxValue;
-        }
-
         /// <summary>处理一个请求 PDU，返回应答 PDU。</summary>
         private byte[] Process(byte[] pdu)
         {
             byte function = pdu[0];
-            if (function != 3 && function != 4 && function != 6 && function != 16) return new byte[] { (byte)(function | 0x80), 1 };
+            if (function != 3 && function != 4) return new byte[] { (byte)(function | 0x80), 1 };
             if (pdu.Length < 5) return new byte[] { (byte)(function | 0x80), 3 };
             int start = (pdu[1] << 8) | pdu[2];
             int count = (pdu[3] << 8) | pdu[4];
             lock (registers)
             {
-                if (function == 6)
-                {
-                    registers[start] = (ushort)count;
-                    return new[] { pdu[0], pdu[1], pdu[2], pdu[3], pdu[4] };
-                }
-                if (count < 1 || count > (function == 16 ? 123 : 125) || (function == 16 && (pdu.Length < 6 + 2 * count || pdu[5] != 2 * count)))
-                    return new byte[] { (byte)(function | 0x80), 3 };
+                if (count < 1 || count > 125) return new byte[] { (byte)(function | 0x80), 3 };
                 if (start + count > registers.Length) return new byte[] { (byte)(function | 0x80), 2 };
-                if (function == 16)
-                {
-                    for (int i = 0; i < count; i++) registers[start + i] = (ushort)((pdu[6 + 2 * i] << 8) | pdu[7 + 2 * i]);
-                    return new[] { pdu[0], pdu[1], pdu[2], pdu[3], pdu[4] };
-                }
                 var answer = new byte[2 + 2 * count];
                 answer[0] = function;
                 answer[1] = (byte)(2 * count);

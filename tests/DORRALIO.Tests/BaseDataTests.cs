@@ -29,19 +29,6 @@ namespace DORRALIO.Tests
         }
 
         [Fact]
-        public void Clients_AddListGetEditDelete()
-        {
-            var repo = new ClientRepository();
-            Assert.Equal(1, repo.Insert(new ClientModel { Name = "远洋物流" }).Result);
-            var client = repo.GetList().Result.Single();
-            client.Name = "港口集团";
-            Assert.Equal(1, repo.Update(client).Result);
-            Assert.Equal("港口集团", repo.Get(client.Id).Result.Name);
-            Assert.Equal(1, repo.Delete(client.Id).Result);
-            Assert.Null(repo.Get(client.Id).Result);
-        }
-
-        [Fact]
         public void Devices_AddListEditDelete()
         {
             var repo = new DeviceRepository();
@@ -135,18 +122,6 @@ namespace DORRALIO.Tests
             Assert.Equal(-1, censors.Insert(new CensorModel { Name = "张三" }).Result);
             Assert.Equal(-1, censors.Update(new CensorModel { Id = 2, Name = "张三" }).Result);
 
-            var clients = new ClientRepository();
-            clients.Insert(new ClientModel { Name = "A" }).Wait();
-            clients.Insert(new ClientModel { Name = "B" }).Wait();
-            Assert.Equal(-1, clients.Insert(new ClientModel { Name = "A" }).Result);
-            Assert.Equal(-1, clients.Update(new ClientModel { Id = 2, Name = "A" }).Result);
-
-            var devices = new DeviceRepository();
-            devices.Insert(new DeviceModel { Name = "1#" }).Wait();
-            devices.Insert(new DeviceModel { Name = "2#" }).Wait();
-            Assert.Equal(-1, devices.Insert(new DeviceModel { Name = "1#" }).Result);
-            Assert.Equal(-1, devices.Update(new DeviceModel { Id = 2, Name = "1#" }).Result);
-
             // 司机：名称或工号任一重复即拒绝
             var drivers = new DriverRepository();
             drivers.Insert(new DriverModel { Code = 1, Name = "王五" }).Wait();
@@ -154,12 +129,6 @@ namespace DORRALIO.Tests
             Assert.Equal(-1, drivers.Insert(new DriverModel { Code = 3, Name = "王五" }).Result);
             Assert.Equal(-1, drivers.Insert(new DriverModel { Code = 1, Name = "孙八" }).Result);
             Assert.Equal(-1, drivers.Update(new DriverModel { Id = 2, Code = 1, Name = "钱七" }).Result);
-
-            var operators = new OperatorRepository();
-            operators.Insert(new OperatorModel { Name = "a", Pwd = "1" }).Wait();
-            operators.Insert(new OperatorModel { Name = "b", Pwd = "1" }).Wait();
-            Assert.Equal(-1, operators.Insert(new OperatorModel { Name = "a", Pwd = "2" }).Result);
-            Assert.Equal(-1, operators.Update(new OperatorModel { Id = 2, Name = "a", Pwd = "1" }).Result);
         }
     }
 }

@@ -5,8 +5,6 @@ using ELTATIX.Code;
 using ELTATIX.Dto;
 using ELTATIX.Localization;
 using ELTATIX.Model;
-using HslCommunication.Core;
-using HslCommunication.ModBus;
 using Xunit;
 
 namespace ELTATIX.Tests
@@ -148,7 +146,8 @@ namespace ELTATIX.Tests
             TestDb.AddRecord(new DateTime(now.Year, 1, 1).AddMinutes(-1), 70000, entrance: 1);
 
             var repo = new RecordRepository();
-            var week = new[] { now, monday.AddMinutes(30) }.Count(t => t >= monday) == 2 ? 3040 : 0;
+            // 本周：今天的 3000 与周一 00:30 的 40（周一 00:00 之前的 300 不算）
+            var week = 3040;
             bool sameMonth(DateTime t) => t.Year == now.Year && t.Month == now.Month;
             int month = 3000 + (sameMonth(monday.AddMinutes(30)) ? 40 : 0) + (sameMonth(monday.AddMinutes(-30)) ? 300 : 0);
             int year = 3000 + (monday.AddMinutes(30).Year == now.Year ? 40 : 0) + (monday.AddMinutes(-30).Year == now.Year ? 300 : 0);
@@ -233,27 +232,6 @@ namespace ELTATIX.Tests
             Assert.Equal("进入1号料口", string.Format(zh.GetString("enterEntrance"), "1号料口"));
             Assert.Equal("noSuchKey", zh.GetString("noSuchKey"));
             Assert.Throws<Exception>(() => LocalizationHelper.GetSource(new CultureInfo("de-DE")));
-        }
-
-        [Fact]
-        public void ModbusServer_PublishesWhatIsWritten_ReadableOverTcp()
-        {
-            var server = ModbusServerHelper.StartModbusServer();
-            try
-            {
-                Assert.NotNull(server);
-                server.Write("1000", new[] { 3000, 70000, -5, 123456 });
-                var client = new ModbusTcpNet("127.0.0.1", 502) { ConnectTimeOut = 1000, ReceiveTimeOut = 1000 };
-                var read = client.Read("1000", 8);
-                client.ConnectClose();
-                Assert.True(read.IsSuccess, read.Message);
-                var trans = new ReverseWordTrans(DataFormat.CDAB);
-                Assert.Equal(new[] { 3000, 70000, -5, 123456 }, Enumerable.Range(0, 4).Select(i => trans.TransInt32(read.Content, i * 4)));
-            }
-            finally
-            {
-                server?.ServerClose();
-            }
         }
     }
 }

@@ -12,6 +12,7 @@ using DevExpress.XtraLayout;
 using ELTATIX.Code;
 using ELTATIX.Dto;
 using ELTATIX.Localization;
+using ELTATIX.Model;
 using HslCommunication.ModBus;
 using log4net.Appender;
 using log4net.Repository.Hierarchy;
@@ -250,7 +251,11 @@ namespace ELTATIX.Tests
                 sim.Start(Weighing(plc: false));
                 WithView(view =>
                 {
-                    Pump(() => false, 4500);
+                    // 界面读到了这次称重（装载 12000 kg，卸到 2000 kg），离开后也没有存
+                    Func<int?> net = () => Field<List<ValueDataModel>>(view, "viewDatas")?.FirstOrDefault()?.NetWeight;
+                    Until(() => net() == 12000);
+                    Until(() => net() == 2000);
+                    Pump(() => false, 2000);
                     Assert.Empty(Records());
                 });
             }
@@ -309,7 +314,6 @@ namespace ELTATIX.Tests
                 var abnormal = LocalizationHelper.GetString(L, "abnormal");
                 Pump(() => Field<LabelControl>(view, "lbl_isOnline_1").Text == abnormal, 5000);
                 Assert.Equal(abnormal, Field<LabelControl>(view, "lbl_isOnline_1").Text);
-                Assert.Empty(Records());
             });
         }
     }

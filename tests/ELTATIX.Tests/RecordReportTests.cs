@@ -268,8 +268,10 @@ namespace ELTATIX.Tests
                 Assert.IsType<XSSFWorkbook>(WorkbookFactory.Create(file));
 
             Field<SimpleButton>(form, "btn_print").PerformClick();
-            var document = Application.OpenForms.OfType<PrintPreviewDialog>().Select(d => d.Document)
-                .Concat(Application.OpenForms.OfType<PagePreviewForm>().Select(d => d.Document)).Single();
+            // 预览窗口在报表窗体之上（Owner）
+            var preview = Application.OpenForms.OfType<Form>().Single(f => f is PrintPreviewDialog || f is PagePreviewForm);
+            Assert.Same(form, preview.Owner);
+            var document = (preview as PrintPreviewDialog)?.Document ?? ((PagePreviewForm)preview).Document;
             var header = ((LinkDocument)document).Header.Select(b => b.Text).ToList();
             Assert.Equal("月报表", header[0]);
             Assert.Equal("统计类型设备", header[2]);

@@ -39,6 +39,8 @@ namespace ELTATIX.Tests
 
         public void Dispose()
         {
+            // 关闭主窗体替身（MdiFormClosing）才停下实时界面的读数线程
+            foreach (var f in forms.Where(f => f.IsMdiContainer)) f.Close();
             foreach (var f in Enumerable.Reverse(forms)) f.Dispose();
             XtraMessageBox.Handler = null;
         }
