@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Dapper;
@@ -20,33 +18,8 @@ namespace ELTATIX.Tests
     /// <summary>
     /// 管理界面：操作员、修改密码、操作日志、服务器设置、图表（通过窗体操作）
     /// </summary>
-    public class AdminFormTests : IDisposable
+    public class AdminFormTests : FormTests
     {
-        /// <summary>消息框收到的文字</summary>
-        private readonly List<string> messages = new List<string>();
-        private readonly List<Form> forms = new List<Form>();
-
-        public AdminFormTests()
-        {
-            TestDb.Reset();
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            XtraMessageBox.Handler = (text, caption, buttons) => { messages.Add(text); return DialogResult.OK; };
-        }
-
-        public void Dispose()
-        {
-            foreach (var f in forms) f.Dispose();
-            XtraMessageBox.Handler = null;
-        }
-
-        private T Show<T>(T form) where T : Form
-        {
-            forms.Add(form);
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
-
         /// <summary>仓储调用放到线程池上等，免得续体排到被阻塞的界面线程</summary>
         private static T Db<T>(Func<Task<T>> call) => Task.Run(call).Result;
 

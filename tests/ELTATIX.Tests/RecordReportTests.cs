@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Dapper;
 using DevExpress.XtraCharts;
@@ -26,26 +25,20 @@ namespace ELTATIX.Tests
     /// <summary>
     /// 称重记录、统计报表和称重曲线（通过窗体操作）
     /// </summary>
-    public class RecordReportTests : IDisposable
+    public class RecordReportTests : FormTests
     {
-        private readonly List<string> messages = new List<string>();
-        private readonly List<Form> forms = new List<Form>();
         private readonly string dir = Path.Combine(Path.GetTempPath(), "eltatix-rr-" + Guid.NewGuid().ToString("N"));
         private static readonly DateTime Today = DateTime.Today;
 
         public RecordReportTests()
         {
-            TestDb.Reset();
             Directory.CreateDirectory(dir);
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            XtraMessageBox.Handler = (text, caption, buttons) => { messages.Add(text); return DialogResult.OK; };
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             foreach (var f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
-            foreach (var f in forms) f.Dispose();
-            XtraMessageBox.Handler = null;
+            base.Dispose();
             Directory.Delete(dir, true);
         }
 
@@ -62,14 +55,6 @@ namespace ELTATIX.Tests
             TestDb.AddRecord(Today.AddHours(21), 500, device: 1, entrance: 2, team: 2);
             TestDb.AddRecord(Today.AddDays(-1).AddHours(10), 4000, device: 1, entrance: 1, team: 1);
             using (var conn = DataBaseConfig.GetSqlConnection()) conn.Execute("UPDATE record SET number=CONCAT('N', id)");
-        }
-
-        private T Show<T>(T form) where T : Form
-        {
-            forms.Add(form);
-            form.Show();
-            Application.DoEvents();
-            return form;
         }
 
         /// <summary>点按钮并等表格重新装好</summary>

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Dapper;
 using DevExpress.XtraEditors;
@@ -19,38 +19,17 @@ namespace ELTATIX.Tests
     /// <summary>
     /// 设置界面：设备、料口、班次、系统设置（通过窗体操作；改动写入数据库、操作日志，并由打开的实时界面重新读取）
     /// </summary>
-    public class SettingsFormTests : IDisposable
+    public class SettingsFormTests : FormTests
     {
-        /// <summary>消息框收到的文字</summary>
-        private readonly List<string> messages = new List<string>();
-        private readonly List<Form> forms = new List<Form>();
         private readonly OperatorModel admin;
 
         public SettingsFormTests()
         {
-            TestDb.Reset();
             // 实时界面 RealTimeOneCarTwoEntanceForm 要 1 台设备和 2 个料口
             using (var conn = DataBaseConfig.GetSqlConnection())
                 conn.Execute("INSERT INTO entrance (id, name, time) VALUES (2, '2号料口', NOW())");
-            admin = new OperatorRepository().Get("admin", "admin").Result;
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            XtraMessageBox.Handler = (text, caption, buttons) => { messages.Add(text); return DialogResult.OK; };
-        }
-
-        public void Dispose()
-        {
-            // 关闭主窗体替身（MdiFormClosing）才停下实时界面的读数线程
-            foreach (var f in forms.Where(f => f.IsMdiContainer)) f.Close();
-            foreach (var f in Enumerable.Reverse(forms)) f.Dispose();
-            XtraMessageBox.Handler = null;
-        }
-
-        private T Show<T>(T form) where T : Form
-        {
-            forms.Add(form);
-            form.Show();
-            Application.DoEvents();
-            return form;
+            // 界面同步上下文已设好：在线程池上等，免得续体排到被阻塞的界面线程
+            admin = Task.Run(() => new OperatorRepository().Get("admin", "admin")).Result;
         }
 
         /// <summary>主窗体替身（MDI 容器）和其中打开的实时界面</summary>

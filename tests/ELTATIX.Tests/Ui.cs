@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -37,5 +39,38 @@ namespace ELTATIX.Tests
         public static void Click(Form form, string button) => Field<SimpleButton>(form, button).PerformClick();
 
         public static string S(string key) => LocalizationHelper.GetString(LocalizationHelper.GetSource(Thread.CurrentThread.CurrentUICulture), key);
+    }
+
+    /// <summary>
+    /// 窗体测试的共同部分：重置测试数据库，收集消息框的文字，结束时关闭并释放打开过的窗体
+    /// </summary>
+    public abstract class FormTests : IDisposable
+    {
+        /// <summary>消息框收到的文字</summary>
+        protected readonly List<string> messages = new List<string>();
+        private readonly List<Form> forms = new List<Form>();
+
+        protected FormTests()
+        {
+            TestDb.Reset();
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            XtraMessageBox.Handler = (text, caption, buttons) => { messages.Add(text); return DialogResult.OK; };
+        }
+
+        public virtual void Dispose()
+        {
+            // 关闭主窗体替身（MdiFormClosing）才停下实时界面的读数线程
+            foreach (var f in forms.Where(f => f.IsMdiContainer)) f.Close();
+            foreach (var f in Enumerable.Reverse(forms)) f.Dispose();
+            XtraMessageBox.Handler = null;
+        }
+
+        protected T Show<T>(T form) where T : Form
+        {
+            forms.Add(form);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
     }
 }
