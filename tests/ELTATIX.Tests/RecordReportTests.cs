@@ -259,7 +259,7 @@ namespace ELTATIX.Tests
             var document = (preview as PrintPreviewDialog)?.Document ?? ((PagePreviewForm)preview).Document;
             var header = ((LinkDocument)document).Header.Select(b => b.Text).ToList();
             Assert.Equal("月报表", header[0]);
-            Assert.Equal("统计类型设备", header[2]);
+            Assert.Equal("统计类型：设备", header[2]);
         }
 
         /// <summary>记录数据无法解析时，曲线窗体返回 Abort，不画图</summary>
