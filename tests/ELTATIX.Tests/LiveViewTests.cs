@@ -27,6 +27,8 @@ namespace ELTATIX.Tests
     /// </summary>
     public class LiveViewTests
     {
+        public LiveViewTests() => Ui.ContinueOnThisThread();
+
         /// <summary>一次称重；plc=true 时 PLC 给出 1 号车的料口（Q0.0）与开门（I0.4）</summary>
         private static List<string> Weighing(bool plc)
         {

@@ -19,7 +19,7 @@ namespace ELTATIX.Tests
         public RealTimeOneCarFormTests()
         {
             TestDb.Reset();
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Ui.ContinueOnThisThread();
             XtraMessageBox.Handler = (text, caption, buttons) => throw new Exception(text);
             main.Show();
         }

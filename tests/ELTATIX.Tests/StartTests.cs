@@ -15,6 +15,8 @@ namespace ELTATIX.Tests
     /// </summary>
     public class StartTests
     {
+        public StartTests() => Ui.ContinueOnThisThread();
+
         /// <summary>处理消息直到条件成立（最多 20 秒）</summary>
         private static bool Pump(Func<bool> done)
         {

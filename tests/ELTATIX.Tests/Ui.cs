@@ -38,6 +38,18 @@ namespace ELTATIX.Tests
 
         public static void Click(Form form, string button) => Field<SimpleButton>(form, button).PerformClick();
 
+        /// <summary>
+        /// 让窗体里 await 之后的部分在当前线程上继续：Mono 的 WindowsFormsSynchronizationContext 经由一个静态控件投递，
+        /// 它属于第一次用到它的线程，而 xunit 把测试类放在不同的线程上运行，别的线程上的 Application.DoEvents 处理不到它
+        /// </summary>
+        public static void ContinueOnThisThread()
+        {
+            var control = new Control();
+            control.CreateControl();
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, control);
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        }
+
         public static string S(string key) => LocalizationHelper.GetString(LocalizationHelper.GetSource(Thread.CurrentThread.CurrentUICulture), key);
     }
 
@@ -53,7 +65,7 @@ namespace ELTATIX.Tests
         protected FormTests()
         {
             TestDb.Reset();
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Ui.ContinueOnThisThread();
             XtraMessageBox.Handler = (text, caption, buttons) => { messages.Add(text); return DialogResult.OK; };
         }
 
