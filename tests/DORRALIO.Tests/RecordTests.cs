@@ -28,6 +28,10 @@ namespace DORRALIO.Tests
             var third = repo.Insert(new RecordModel { CaseNumber = "TGHU0000001", Device = "01" }).Result;
             Assert.Equal(DateTime.Now.ToString("yyyyMMdd") + "00003", third.Number);
             Assert.Equal(new[] { "00003", "00002", "00001" }, repo.GetList(null, null, null, null, null, null).Result.Select(r => r.Number.Substring(8)));
+
+            // 删掉第一条后，新记录不重用现有的编号
+            repo.Delete(repo.GetList(null, null, null, null, null, null).Result.Last().Id).Wait();
+            Assert.Equal(DateTime.Now.ToString("yyyyMMdd") + "00004", repo.Insert(new RecordModel { CaseNumber = "TGHU0000002", Device = "01" }).Result.Number);
         }
 
         [Fact]

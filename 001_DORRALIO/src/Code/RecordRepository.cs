@@ -114,15 +114,24 @@ namespace DORRALIO.Code
         /// <returns></returns>
         public async Task<RecordModel> Insert(RecordModel entity)
         {
-            var numberSql = "SELECT CONCAT(DATE_FORMAT(NOW(), '%Y%m%d'),LPAD((COUNT(1) + 1), 5, 0))FROM record WHERE time>DATE(NOW())";
+            var numberSql = "SELECT CONCAT(DATE_FORMAT(NOW(), '%Y%m%d'),LPAD((IFNULL(MAX(CAST(RIGHT(number, 5) AS UNSIGNED)), 0) + 1), 5, 0))FROM record WHERE time>DATE(NOW())";
             var insertSql = "INSERT INTO record (number,time,casenumber,driver,grossweight,tareweight,netweight,censor,client,operator,normtype,deviationX,deviationY,deviationweight,state,type,lamp,device)VALUES(@Number,NOW(),@CaseNumber,@Driver,@GrossWeight,@TareWeight,@NetWeight,@Censor,@Client,@Operator,@NormType,@DeviationX,@DeviationY,@DeviationWeight,@State,2,@Lamp,@Device)";
             using (IDbConnection conn = DataBaseConfig.GetSqlConnection())
             {
-              string num = await Task.Run(() => conn.QueryFirstAsync<string>(numberSql));             
-              entity.Number = num;
-             if ( await Task.Run(()=> conn.ExecuteAsync(insertSql, entity)) > 0)
+                // Two inserts at once take their numbers one after the other.
+                await Task.Run(() => conn.ExecuteAsync("DO GET_LOCK(CONCAT(DATABASE(), '.record'), 10)"));
+                try
                 {
-                    return entity;
+                    string num = await Task.Run(() => conn.QueryFirstAsync<string>(numberSql));
+                    entity.Number = num;
+                    if (await Task.Run(() => conn.ExecuteAsync(insertSql, entity)) > 0)
+                    {
+                        return entity;
+                    }
+                }
+                finally
+                {
+                    await Task.Run(() => conn.ExecuteAsync("DO RELEASE_LOCK(CONCAT(DATABASE(), '.record'))"));
                 }
             }            
             return null;
