@@ -128,8 +128,8 @@ namespace ELTATIX
             eltatixEngage = new FlightWarnings.FlightWarning("FLYUP", engageClip != null ? engageClip : null);
             eltatixCancel = new FlightWarnings.FlightWarning("CANCEL", cancelClip != null ? cancelClip : null);
 
-            // Needs BlackoutEffect.instance to exist; CheckAccumulatedGForces reads blackoutMat
-            // and fails until this line has run.
+            // Needs BlackoutEffect.instance to exist; CheckAccumulatedGForces skips reading
+            // blackoutMat until this line has run.
             blackoutMat = BlackoutEffect.instance.quadRenderer.material;
 
             Debug.Log("ELTATIX: System Ready.");
@@ -158,7 +158,7 @@ namespace ELTATIX
             {
                 // Blackout overlay alpha is used as the accumulated-G measure; above 0.9 it can
                 // trigger an engage when autoActivate is set.
-                gAccum = blackoutMat.color.a;
+                if (blackoutMat != null) { gAccum = blackoutMat.color.a; }
                 yield return timer;
             }
         }
@@ -172,7 +172,7 @@ namespace ELTATIX
             if (collisionImminent)
             {
                 if (!joystickHeld) { ELTATIXEngage(); };
-                if (autoActivate && gAccum > 0.9f) { ELTATIXEngage(); }
+                if (!engaged && autoActivate && gAccum > 0.9f) { ELTATIXEngage(); }
             }
         }
 
@@ -207,7 +207,7 @@ namespace ELTATIX
 
                 // Taking the larger of this frame's and last frame's figure keeps one noisy frame
                 // from clearing the threat.
-                if (Mathf.Max(minAltAtChangeRate, minAltAtChangeRateLastFrame) - flightInfo.radarAltitude > 0)
+                if (Mathf.Max(minAltAtChangeRate, minAltAtChangeRateLastFrame) > 0)
                 {
                     if (flightInfo.radarAltitude < (minAltAtChangeRate + 350)) //350 meters safe zone. :)
                     {
@@ -266,8 +266,9 @@ namespace ELTATIX
         IEnumerator ELTATIXRoutine()
         {
             // Waits until the threat clears before the climb-out phase; if cancelled meanwhile the
-            // loop exits and the rest still runs once.
+            // loop exits and the routine stops there.
             while (collisionImminent && engaged) { yield return null; }
+            if (!engaged) { yield break; }
             
             warnings.ClearWarnings();
 

@@ -126,6 +126,11 @@ namespace ELTATIX
                         // One open tab is picked at random each tick and brought to front. When
                         // the pick is RealTimeForm, its table and chart are rebound first.
                         Form f = forms[new Random().Next(0, forms.Length)];
+                        // A tab closed since the snapshot is skipped.
+                        if (f.IsDisposed)
+                        {
+                            return;
+                        }
                         if (f.Name == nameof(RealTimeForm))
                         {
                             (f as RealTimeForm).BindTable(null);
@@ -150,6 +155,10 @@ namespace ELTATIX
                 {
                     Invoke((EventHandler)delegate
                     {
+                        if (f.IsDisposed)
+                        {
+                            return;
+                        }
                         (f as RealTimeForm).BindChart();
 
                     });
@@ -506,10 +515,10 @@ namespace ELTATIX
         }
 
         /// <summary>
-        /// Retry (sign out) and Abort (restart after the server settings) end the form. Every
-        /// other close request is cancelled. With DialogResult Cancel the window goes to the tray:
-        /// minimized, hidden from the taskbar, with the notify icon shown. Any other result just
-        /// leaves the window open.
+        /// Retry (sign out) and Abort (restart after the server settings) end the form, and so does
+        /// a system shutdown (OnFormClosing). Every other close request is cancelled. With
+        /// DialogResult Cancel the window goes to the tray: minimized, hidden from the taskbar,
+        /// with the notify icon shown. Any other result just leaves the window open.
         /// </summary>
         protected override void OnClosing(CancelEventArgs e)
         {
@@ -529,6 +538,17 @@ namespace ELTATIX
                 // 设置Cancel属性的值
                 e.Cancel = true;
             }
+        }
+        /// <summary>
+        /// 系统关机或注销时不拦截关闭
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.WindowsShutDown)
+            {
+                e.Cancel = false;
+            }
+            base.OnFormClosing(e);
         }
         /// <summary>
         /// The title-bar close (WM_CLOSE) of this modal window sets DialogResult Cancel, so it goes

@@ -119,9 +119,8 @@ namespace ELTATIX
                 var tareWeightH = readResult.Content.Skip(8).Take(4).ToArray();
                 viewData.TareWeight = reverseWord.TransInt32(tareWeightH, 0);
                 var ratedWeightH = readResult.Content.Skip(12).Take(2).ToArray();
-                // The rated register is multiplied by 10. The ushort cast wraps once the product
-                // passes 65535, that is, for raw values above 6553.
-                viewData.RatedWeight = (ushort)(reverseWord.TransUInt16(ratedWeightH, 0) * 10);
+                // The rated register is multiplied by 10.
+                viewData.RatedWeight = reverseWord.TransUInt16(ratedWeightH, 0) * 10;
                 // Single requires exactly one WeightDatas entry per device. That entry carries the
                 // open inlet, the previous OP state and the records from one call to the next.
                 var weightData = WeightDatas.Single(c => c.DeviceId == deviceId);
@@ -328,8 +327,7 @@ namespace ELTATIX
                     pic_yj_1.Image = viewData.YJ ? Resources.yellow : Resources.gray;
                     lbl_yj_1.Text = LocalizationHelper.GetString(L, "warning");
                 }
-                // Net, tare and rated weight are written at 1100 when a server exists. The ushort
-                // rated weight widens to int in the inferred array.
+                // Net, tare and rated weight are written at 1100 when a server exists.
                 busTcpServer?.Write("1100", new[] { viewData.NetWeight, viewData.TareWeight, viewData.RatedWeight });
                 // Enabled doubles as the record of which inlet picture is lit, so pictures and
                 // label are only rewritten when the open inlet changes. E1 wins over E2 and E2

@@ -472,12 +472,16 @@ namespace ELTATIX
         }
 
         /// <summary>
-        /// Updates the shift once at start and then once a minute. Later updates are marshalled to
-        /// the UI thread with Invoke and are skipped while the form has no window handle.
+        /// Updates the shift once at start and then once a minute. Every update is marshalled to
+        /// the UI thread with Invoke and is skipped while the form has no window handle (the
+        /// constructor has already set the shift).
         /// </summary>
         private void ThreadTeamChange()
         {
-            InitTeam();
+            if (IsHandleCreated)
+            {
+                this.Invoke(new EventHandler((c, e) => InitTeam()));
+            }
 
             while (isThreadRun)
             {

@@ -241,7 +241,7 @@ namespace ELTATIX
                 viewData.OP = (ports & 4) != 0;
                 viewData.NetWeight = reverseWord.TransInt32(operateResult.Content, 4);
                 viewData.TareWeight = reverseWord.TransInt32(operateResult.Content, 8);
-                viewData.RatedWeight = (ushort)(reverseWord.TransUInt16(operateResult.Content, 12) * 10);
+                viewData.RatedWeight = reverseWord.TransUInt16(operateResult.Content, 12) * 10;
                 dataPick.Weights.Add(new WeightDto { Weight = viewData.NetWeight, Time = DateTime.Now });
                 //控制缓存总数
                 if (dataPick.Weights.Count > 100)

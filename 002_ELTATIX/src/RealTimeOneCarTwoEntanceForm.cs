@@ -231,12 +231,15 @@ namespace ELTATIX
         }
 
         /// <summary>
-        /// The first InitTeam call runs on this background thread, not through Invoke. Later checks
-        /// run once a minute on the UI thread.
+        /// The first InitTeam call runs at once, later checks once a minute, each on the UI thread
+        /// through Invoke (the constructor has already set the shift before the handle exists).
         /// </summary>
         void ThreadTeamChange()
         {
-            InitTeam();
+            if (IsHandleCreated)
+            {
+                Invoke(new EventHandler((c, e) => InitTeam()));
+            }
             while (isThreadRun)
             {
                 Thread.Sleep(60000);
@@ -382,8 +385,8 @@ namespace ELTATIX
                 viewData.TareWeight = reverseWord.TransInt32(coilE, 0);
 
                 var coilF = operateResult.Content.Skip(12).Take(2).ToArray();
-                // The product is cast to ushort, so a raw value above 6553 wraps around.
-                viewData.RatedWeight = (ushort)(reverseWord.TransUInt16(coilF, 0) * 10);
+                // The rated register is multiplied by 10.
+                viewData.RatedWeight = reverseWord.TransUInt16(coilF, 0) * 10;
                 //料口信息
                 var weightData = WeightDatas.Single(c => c.DeviceId == deviceId);
                 //缓存C级料口重量
@@ -523,10 +526,9 @@ namespace ELTATIX
                 var netWeight = viewData.NetWeight;
                 var tareWeight = viewData.TareWeight;
                 var diagram = (XYDiagram)chartControl1.Diagram;
-                // The check divides integers, rated/1000, but the line added below uses the float
-                // value. When rated is not a multiple of 1000 the two never match, and the line is
-                // rebuilt on every poll.
-                if (!diagram.AxisY.ConstantLines.Any(c => c.Value == viewData.RatedWeight / 1000 * 1.05f))
+                // The check uses the same float value as the line added below, so the line is
+                // rebuilt only when the rated weight changes.
+                if (!diagram.AxisY.ConstantLines.Any(c => c.Value == viewData.RatedWeight / 1000f * 1.05f))
                 {
                     // Only one constant line is kept, at 105% of rated capacity. Example: rated
                     // 20000 kg puts the line at 21 t.

@@ -107,7 +107,7 @@ namespace ELTATIX
                 var ratedBytes = result.Content.Skip(12).Take(2).ToArray();
                 // The raw rated value is scaled by ten, so a raw 2000 becomes 20000 in the same
                 // units as the net weight.
-                item.RatedWeight = (ushort)(reverseWord.TransUInt16(ratedBytes, 0) * 10);
+                item.RatedWeight = reverseWord.TransUInt16(ratedBytes, 0) * 10;
 
                 // Single throws unless WeightDatas holds exactly one entry for this device; that
                 // entry carries the port and open-state memory between polls.

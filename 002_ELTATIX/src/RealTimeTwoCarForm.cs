@@ -310,9 +310,12 @@ namespace ELTATIX
         void ThreadTeamChange()
         {
 
-            // The first evaluation happens straight away on this worker thread; later ones wait 60
-            // seconds and go through Invoke.
-            InitTeam();
+            // The first evaluation happens straight away, later ones wait 60 seconds; each goes
+            // through Invoke (the constructor has already set the shift before the handle exists).
+            if (IsHandleCreated)
+            {
+                Invoke(new EventHandler((c, e) => InitTeam()));
+            }
             while (isThreadRun)
             {
                 Thread.Sleep(60000);

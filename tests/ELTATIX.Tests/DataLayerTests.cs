@@ -132,6 +132,10 @@ namespace ELTATIX.Tests
             Assert.Single(repo.GetList(null, 0, 2, 0, null, null).Result);
             Assert.Equal(2, repo.GetList(null, 0, 0, 2, null, null).Result.Count);
             Assert.Equal(2, repo.GetList(null, 0, 0, 0, DateTime.Today, DateTime.Today.AddDays(1)).Result.Count);
+
+            // 删掉今天的第一条后，新记录不重用第二条的编号
+            repo.Delete(row.Id).Wait();
+            Assert.Equal(day + "00003", repo.Insert(new RecordModel { Device = 1, Entrance = 1, Team = 1 }).Number);
         }
 
         [Fact]
@@ -200,6 +204,9 @@ namespace ELTATIX.Tests
             Assert.Equal((2, 3000, 1, 1000), (device1[0].DailyCount, device1[0].DailyTotal, device1[0].TeamCount, device1[0].TeamTotal));
             Assert.Equal((0, 0, 0, 0), (device1[1].DailyCount, device1[1].DailyTotal, device1[1].TeamCount, device1[1].TeamTotal));
 
+            // 1# 按班次：白班、夜班今天各 1 条
+            Assert.Equal(new[] { 1, 1 }, repo.DailyStatistics(1).Result.Select(r => r.DailyCount));
+
             var all = repo.DailyTotalStatistics(1).Result;
             Assert.Equal((2, 3000, 1, 1000), (all[0].DailyCount, all[0].DailyTotal, all[0].TeamCount, all[0].TeamTotal));
             Assert.Equal((1, 4000, 1, 4000), (all[1].DailyCount, all[1].DailyTotal, all[1].TeamCount, all[1].TeamTotal));
@@ -232,6 +239,11 @@ namespace ELTATIX.Tests
             Assert.Equal("进入1号料口", string.Format(zh.GetString("enterEntrance"), "1号料口"));
             Assert.Equal("noSuchKey", zh.GetString("noSuchKey"));
             Assert.Throws<Exception>(() => LocalizationHelper.GetSource(new CultureInfo("de-DE")));
+
+            // 星期日是 7（星期一起算）也是 0（DayOfWeek），两种语言都认
+            Assert.Equal("星期日", Tools.GetWeek(0));
+            TestDb.Reset("en");
+            Assert.Equal("Sunday", Tools.GetWeek(7));
         }
     }
 }

@@ -67,7 +67,7 @@ namespace ELTATIX.Code
 
                 foreach (var p in PortArray)
                 {
-                    serialPort = new System.IO.Ports.SerialPort(sPortName);
+                    serialPort = new System.IO.Ports.SerialPort(p);
 
                     try
                     {
@@ -76,7 +76,7 @@ namespace ELTATIX.Code
                     catch(Exception ex)
                     {
                         LogHelper.WriteError(ex.Message);
-                        return ser;
+                        continue;
                     }
 
                     if (serialPort.IsOpen)

@@ -110,27 +110,36 @@ namespace ELTATIX.Code
         /// <returns></returns>
         public RecordModel Insert(RecordModel entity)
         {
-            // The number is today's date as yyyyMMdd followed by the count of today's records plus
-            // one, left-padded to 5 digits. For example, the third record of a day ends in 00003.
-            // LPAD cuts longer counts to five characters, so this numbering holds for up to 99999
-            // records a day.
+            // The number is today's date as yyyyMMdd followed by today's highest number plus one,
+            // left-padded to 5 digits. For example, the third record of a day ends in 00003, and a
+            // deleted record's number is not given again. LPAD cuts longer numbers to five
+            // characters, so this numbering holds for up to 99999 records a day.
             var selectSql =
-                $@"SELECT CONCAT(DATE_FORMAT(NOW(), '%Y%m%d'),LPAD((COUNT(1) + 1), 5, 0))FROM record WHERE time>DATE(NOW())";
+                $@"SELECT CONCAT(DATE_FORMAT(NOW(), '%Y%m%d'),LPAD((IFNULL(MAX(CAST(RIGHT(number, 5) AS UNSIGNED)), 0) + 1), 5, 0))FROM record WHERE time>DATE(NOW())";
 
             var insertSql =
                 "INSERT INTO record (number,time,grossweight,tareweight,netweight,device,entrance,team,recorddata,effectdata)VALUES(@Number,NOW(),@GrossWeight,@TareWeight,@NetWeight,@Device,@Entrance,@Team,@RecordData,@EffectData)";
             using (var conn = DataBaseConfig.GetSqlConnection())
             {
-               var number= conn.QueryFirst<string>(selectSql);
-                entity.Number = number;
-                // On success, returns the same entity carrying its new number (its Id is not
-                // filled in). Returns null if no row was inserted.
-                if (conn.Execute(insertSql, entity) > 0)
+                // Two inserts at once (one per device) take their numbers one after the other.
+                conn.Execute("DO GET_LOCK(CONCAT(DATABASE(), '.record'), 10)");
+                try
                 {
-                    return entity;
-                }
+                   var number= conn.QueryFirst<string>(selectSql);
+                    entity.Number = number;
+                    // On success, returns the same entity carrying its new number (its Id is not
+                    // filled in). Returns null if no row was inserted.
+                    if (conn.Execute(insertSql, entity) > 0)
+                    {
+                        return entity;
+                    }
 
-                return null;
+                    return null;
+                }
+                finally
+                {
+                    conn.Execute("DO RELEASE_LOCK(CONCAT(DATABASE(), '.record'))");
+                }
             }
         }
         
@@ -294,7 +303,7 @@ namespace ELTATIX.Code
 		                                record AS r 
 	                                WHERE
 		                                r.time > CURDATE() 
-		                                AND r.entrance = record.entrance 
+		                                AND r.team = team.id 
 		                                AND r.device = @DeviceId 
 	                                ) AS dailycount,
 	                                SUM( IFNULL( record.netweight, 0 ) )/1000 AS dailytotal

@@ -32,13 +32,10 @@ namespace ELTATIX.Code
                     return;
                 }
 
+                // A keyboard that is still open is used again.
                 if (softKey == null || softKey.HasExited)
                 {
-                    softKey = Process.Start(@"C:\Windows\System32\osk.exe");
-                }
-                else
-                {
-                    softKey = Process.Start(@"C:\Windows\System32\osk.exe");
+                    softKey = Process.Start(Environment.SystemDirectory + "\\osk.exe");
                 }
 
                 Control text = sender as Control;
@@ -47,6 +44,7 @@ namespace ELTATIX.Code
                 // can fire later.
                 text.Focus(); //使控件获取焦点
 
+                text.Leave -= Text_Leave;
                 text.Leave += new EventHandler(Text_Leave);//失去焦点退出
 
             }

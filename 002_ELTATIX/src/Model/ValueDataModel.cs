@@ -1,7 +1,7 @@
 /*
  * Holds one device's live snapshot: its id and name, a set of boolean switch and position flags,
- * net and tare weights as ints, an online flag and a rated weight. RatedWeight is a ushort, so it
- * can only hold 0 to 65535. Until set, all flags are false and all weights are zero.
+ * net and tare weights as ints, an online flag and a rated weight (an int, as the instrument's
+ * rated register times 10 can pass 65535). Until set, all flags are false and all weights are zero.
  */
 namespace ELTATIX.Model
 {
@@ -108,7 +108,7 @@ namespace ELTATIX.Model
         /// <summary>
         /// 额定重量
         /// </summary>
-        public ushort RatedWeight { get; set; }
+        public int RatedWeight { get; set; }
 
     }
 }
