@@ -197,9 +197,12 @@ namespace DORBENO
         /// </summary>
         private void ThreadTeamChange()
         {
-            // This first call runs on the worker thread itself. Later calls are marshalled to the
-            // UI thread with Invoke because InitTeam writes to labels.
-            InitTeam();
+            // Every call is marshalled to the UI thread with Invoke because InitTeam writes to
+            // labels; the constructor has already set the shift before the handle exists.
+            if (this.IsHandleCreated)
+            {
+                this.Invoke(new EventHandler(delegate { InitTeam(); }));
+            }
             while (isThreadRun)
             {
                 System.Threading.Thread.Sleep(60000);
@@ -218,12 +221,23 @@ namespace DORBENO
             var now = DateTime.Now;
             // Each StartTime and EndTime is placed on today's date, and the comparisons are
             // strict. For a shift from "08:00" to "16:00", exactly 08:00:00 does not match. A
-            // window whose end time is earlier than its start time matches no moment, because both
-            // times fall on the same date. When no shift matches, tempTeam is null.
-            var tempTeam = teams.FirstOrDefault(c => now > DateTime.Parse($"{now.ToShortDateString()} {c.StartTime}") && now < DateTime.Parse($"{now.ToShortDateString()} {c.EndTime}"));
+            // window whose end time is earlier than its start time crosses midnight, so it matches
+            // after its start or before its end: "22:00" to "06:00" matches 23:00 and 02:00. When
+            // no shift matches, tempTeam is null.
+            var tempTeam = teams.FirstOrDefault(c =>
+            {
+                var start = DateTime.Parse($"{now.ToShortDateString()} {c.StartTime}");
+                var end = DateTime.Parse($"{now.ToShortDateString()} {c.EndTime}");
+                return end < start ? now > start || now < end : now > start && now < end;
+            });
             if (tempTeam != null)
             {
                 var timeSpan = DateTime.Parse($"{now.ToShortDateString()} {tempTeam.EndTime}") - now;
+                // A negative span means the end falls tomorrow, so a day is added.
+                if (timeSpan < TimeSpan.Zero)
+                {
+                    timeSpan = timeSpan.Add(TimeSpan.FromDays(1));
+                }
                 // The warning shows once the shift has under 10 minutes left. Example: EndTime
                 // 16:00 and now 15:52:30 gives 7.5 minutes, so the label shows (int)7.5 = 7.
                 if (timeSpan.TotalMinutes < 10)
@@ -336,10 +350,9 @@ namespace DORBENO
                     //读额定重量
 
                     var b5 = readSocket.Content.Skip(12).Take(2).ToArray();
-                    // The raw value is multiplied by 10 and cast to ushort, so the product wraps
-                    // above 65535. Example: raw 5000 gives 50000, while raw 7000 gives 70000 −
-                    // 65536 = 4464.
-                    viewData.RatedWeight = (ushort)(reverseWord.TransUInt16(b5, 0) * 10);
+                    // The raw value is multiplied by 10 without a cast, so it does not wrap.
+                    // Example: raw 5000 gives 50000 and raw 7000 gives 70000.
+                    viewData.RatedWeight = reverseWord.TransUInt16(b5, 0) * 10;
                     //写装车值
                     if (viewData.NetWeight > config.PutThresholdMax && viewData.XCR && (viewData.DCR1 || viewData.DCR2))
                     {
@@ -355,7 +368,9 @@ namespace DORBENO
                             dataPick.Weights.RemoveRange(0, 100);
                         }
                     }
-                    else if (viewData.NetWeight <= config.PutThresholdMin && (!viewData.XCR || (!viewData.DCR1 && !viewData.DCR2)))
+                    // A buffer holding samples is not cleared here: it falls through to the
+                    // branch below, which saves the load that ended in this poll.
+                    else if (!dataPick.Weights.Any() && viewData.NetWeight <= config.PutThresholdMin && (!viewData.XCR || (!viewData.DCR1 && !viewData.DCR2)))
                     {
                         dataPick.Weights.Clear();
                     }

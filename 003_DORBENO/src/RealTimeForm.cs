@@ -49,7 +49,7 @@ namespace DORBENO
             // The overload line sits at 95% of rated weight in tonnes, e.g. rated 20000 gives 19.
             // It is rebuilt only when no line with that value already exists, so a changed rating
             // moves it and repeated refreshes do not stack copies.
-            if (!y.ConstantLines.Any(c => c.Value == device1.RatedWeight / 1000 * 0.95F))
+            if (!y.ConstantLines.Any(c => c.Value == device1.RatedWeight / 1000F * 0.95F))
             {
                 ((DevExpress.XtraCharts.AxisBase)(y)).ConstantLines.Clear();
                 var title = new DevExpress.XtraCharts.ConstantLine
@@ -144,7 +144,7 @@ namespace DORBENO
             lbl_devcieName_2.Text = group_2.Text = device2.DeviceName; //设备名称
             weight = device2.NetWeight + device2.TareWeight; //重量
             var y2 = ((DevExpress.XtraCharts.XYDiagram)chartControl2.Diagram).AxisY;
-            if (!y2.ConstantLines.Any(c => c.Value == device2.RatedWeight / 1000 * 0.95F))
+            if (!y2.ConstantLines.Any(c => c.Value == device2.RatedWeight / 1000F * 0.95F))
             {
                 ((DevExpress.XtraCharts.AxisBase)(y2)).ConstantLines.Clear();
                 var title = new DevExpress.XtraCharts.ConstantLine

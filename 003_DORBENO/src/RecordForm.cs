@@ -124,7 +124,7 @@ namespace ELTATIX
                 cb_entrance.EditValue == null ? 0 : (int)cb_entrance.EditValue,
                 cb_team.EditValue == null ? 0 : (int)cb_team.EditValue,
                 (DateTime)date_start.EditValue,
-                ((DateTime)date_end.EditValue).AddDays(1).AddSeconds(-1)
+                ((DateTime)date_end.EditValue).Date.AddDays(1).AddSeconds(-1)
             );
             gridControl1.DataSource = list;
             // Handle -1 leaves no row focused, so the new result set shows no highlighted record.

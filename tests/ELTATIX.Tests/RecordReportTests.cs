@@ -104,6 +104,8 @@ namespace ELTATIX.Tests
         public void RecordForm_FiltersByKeywordDeviceInletShiftAndDates_AndExports()
         {
             Seed();
+            // 明天的记录不在默认的“今天”范围里
+            TestDb.AddRecord(Today.AddDays(1).AddHours(10), 300);
             var form = Show(new RecordForm());
             var view = Field<GridView>(form, "gridView1");
             Until(() => view.RowCount == 3);

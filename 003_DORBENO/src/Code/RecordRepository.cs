@@ -94,17 +94,26 @@ namespace DORBENO.Code
         /// <returns></returns>
         public RecordModel Insert(RecordModel entity)
         {
-            string selectSql = @"SELECT CONCAT(DATE_FORMAT(NOW(), '%Y%m%d'),LPAD((COUNT(1) + 1), 5, 0))FROM record WHERE time>DATE(NOW())";
+            string selectSql = @"SELECT CONCAT(DATE_FORMAT(NOW(), '%Y%m%d'),LPAD((IFNULL(MAX(CAST(RIGHT(number, 5) AS UNSIGNED)), 0) + 1), 5, 0))FROM record WHERE time>DATE(NOW())";
 
             string insertSql = @"INSERT INTO record (number,time,grossweight,tareweight,netweight,device,entrance,team)VALUES(@Number,NOW(),@GrossWeight,@TareWeight,@NetWeight,@Device,@Entrance,@Team)";
             using (var conn = DataBaseConfig.GetSqlConnection())
             {
-                string number = conn.QueryFirst<string>(selectSql);
-                entity.Number = number;
-                int result = conn.Execute(insertSql, entity);
-                if (result > 0)
+                // Two inserts at once take their numbers one after the other.
+                conn.Execute("DO GET_LOCK(CONCAT(DATABASE(), '.record'), 10)");
+                try
                 {
-                    return entity;
+                    string number = conn.QueryFirst<string>(selectSql);
+                    entity.Number = number;
+                    int result = conn.Execute(insertSql, entity);
+                    if (result > 0)
+                    {
+                        return entity;
+                    }
+                }
+                finally
+                {
+                    conn.Execute("DO RELEASE_LOCK(CONCAT(DATABASE(), '.record'))");
                 }
             }
             return null;
@@ -119,7 +128,7 @@ namespace DORBENO.Code
             string selectSql = "SELECT IFNULL(sum(r.netweight),0)AS dailyTotal FROM record AS r WHERE\tr.time > CURDATE();";
 
             if (Thread.CurrentThread.CurrentUICulture.Name == "zh-Hans")
-                selectSql += "SELECT IFNULL(sum(r.netweight),0)AS weeklyTotal FROM record AS r WHERE\tr.time > DATE_FORMAT(SUBDATE(CURDATE(),DATE_FORMAT(CURDATE(),'%w')-1), '%Y-%m-%d 00:00:00');";
+                selectSql += "SELECT IFNULL(sum(r.netweight),0)AS weeklyTotal FROM record AS r WHERE\tr.time > DATE_FORMAT(SUBDATE(CURDATE(),WEEKDAY(CURDATE())), '%Y-%m-%d 00:00:00');";
             else
                 selectSql += "SELECT IFNULL(sum(r.netweight),0)AS weeklyTotal FROM record AS r WHERE\tr.time > DATE_FORMAT(SUBDATE(CURDATE(),DATE_FORMAT(CURDATE(),'%w')), '%Y-%m-%d 00:00:00');";
 

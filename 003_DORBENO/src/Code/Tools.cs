@@ -21,7 +21,7 @@ namespace DORBENO.Code
                 hexString += " ";
             byte[] returnBytes = new byte[hexString.Length / 2];
             for (int i = 0; i < returnBytes.Length; i++)
-                returnBytes[i] = Convert.ToByte(hexString.Substring(i * 2, 2), 16);
+                returnBytes[i] = Convert.ToByte(hexString.Substring(i * 2, 2).Trim(), 16);
             return returnBytes;
         }
         /// <summary>  
@@ -31,7 +31,7 @@ namespace DORBENO.Code
         /// <returns></returns>  
         public static int ToIndex(string columnName)
         {
-            if (!Regex.IsMatch(columnName.ToUpper(), @"[A-Z]+"))
+            if (!Regex.IsMatch(columnName.ToUpper(), @"^[A-Z]+$"))
             {
                 throw new Exception("invalid parameter");
             }
@@ -111,7 +111,7 @@ namespace DORBENO.Code
             switch (Thread.CurrentThread.CurrentUICulture.Name)
             {
                 case "en":
-                    return ((DayOfWeek)week).ToString();
+                    return ((DayOfWeek)(week % 7)).ToString();
                 case "zh-Hans":
                     switch (week)
                     {
@@ -127,6 +127,7 @@ namespace DORBENO.Code
                             return "星期五";
                         case 6:
                             return "星期六";
+                        case 0:
                         case 7:
                             return "星期日";
                         default:
