@@ -99,10 +99,10 @@ namespace DORRALIO.Code
         /// <returns></returns>
         public async Task<int> Delete(int id)
         {
-            const string insertSql = @"DELETE FROM censor WHERE id=@Id";
+            const string deleteSql = @"DELETE FROM censor WHERE id=@Id";
             using (var conn = DataBaseConfig.GetSqlConnection())
             {
-                return await Task.Run(() => conn.ExecuteAsync(insertSql, new { Id = id }));
+                return await Task.Run(() => conn.ExecuteAsync(deleteSql, new { Id = id }));
             }
         }
     }

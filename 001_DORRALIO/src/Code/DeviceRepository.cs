@@ -16,11 +16,11 @@ namespace DORRALIO.Code
         /// <param name="entity"></param>
         public async Task<int> Insert(DeviceModel entity)
         {
-            var joinSql = "Select count(1) from device where name=@Name";
+            var selectSql = "Select count(1) from device where name=@Name";
             var insertSql = "INSERT INTO device (ip,name,port,time,code)VALUES(@ip,@name,@port,NOW(),@Code)";
             using (IDbConnection conn = DataBaseConfig.GetSqlConnection())
             {
-                if (await conn.QueryFirstAsync<int>(joinSql, new {Name=entity.Name}) > 0)
+                if (await conn.QueryFirstAsync<int>(selectSql, new {Name=entity.Name}) > 0)
                 {
                     return -1;
                 }
@@ -59,11 +59,11 @@ namespace DORRALIO.Code
         /// <returns></returns>
         public async Task<int> Update(DeviceModel entity)
         {
-            var joinSql = "Select count(1) from device where name=@Name and id<>@Id";
+            var selectSql = "Select count(1) from device where name=@Name and id<>@Id";
             var updateSql = "UPDATE device SET device.ip=@Ip,device.name=@Name,device.port=@Port,device.code=@Code WHERE id=@Id " ;
             using (IDbConnection conn = DataBaseConfig.GetSqlConnection())
             {
-                if (await conn.QueryFirstAsync<int>(joinSql, entity) > 0)
+                if (await conn.QueryFirstAsync<int>(selectSql, entity) > 0)
                 {
                     return -1;
                 }

@@ -18,11 +18,11 @@ namespace DORRALIO.Code
         /// <returns></returns>
         public async Task<int> Insert(DriverModel entity)
         {
-            var joinSql = "Select count(1) from driver where name=@Name or code=@Code";
+            var selectSql = "Select count(1) from driver where name=@Name or code=@Code";
             var insertSql = "INSERT into driver (code,name,time) VALUES (@Code,@Name,NOW())";
             using (IDbConnection conn = DataBaseConfig.GetSqlConnection())
             { 
-                if (await conn.QueryFirstAsync<int>(joinSql , new {Name=entity.Name, Code=entity.Code}) > 0)
+                if (await conn.QueryFirstAsync<int>(selectSql , new {Name=entity.Name, Code=entity.Code}) > 0)
                 {
                     return -1;
                 }
@@ -36,15 +36,15 @@ namespace DORRALIO.Code
         /// <returns></returns>
         public async Task<int> Update(DriverModel entity)
         {
-            var joinSql = "Select count(1) from driver where (name=@Name or code=@Code) and id<>@Id";
-            var insertSql = "Update driver set code=@Code,name=@Name where id=@Id";
+            var selectSql = "Select count(1) from driver where (name=@Name or code=@Code) and id<>@Id";
+            var updateSql = "Update driver set code=@Code,name=@Name where id=@Id";
             using (IDbConnection conn = DataBaseConfig.GetSqlConnection())
             {
-                if (await conn.QueryFirstAsync<int>(joinSql, entity) > 0)
+                if (await conn.QueryFirstAsync<int>(selectSql, entity) > 0)
                 {
                     return -1;
                 }
-                return await conn.ExecuteAsync(insertSql, entity);
+                return await conn.ExecuteAsync(updateSql, entity);
             }
         }
         /// <summary>

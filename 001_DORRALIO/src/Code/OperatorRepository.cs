@@ -17,11 +17,11 @@ namespace DORRALIO.Code
         /// <returns></returns>
         public async Task<int> Insert(OperatorModel entity)
         {
-            var joinSql = "Select count(1) from operator where name=@Name";
+            var selectSql = "Select count(1) from operator where name=@Name";
             var insertSql = "INSERT INTO operator (name,pwd,truename,time,role) VALUES (@Name,@Pwd,@TrueName,NOW(),@Role)";
             using (IDbConnection conn = DataBaseConfig.GetSqlConnection())
             {
-                if (await conn.QueryFirstAsync<int>(joinSql, new {Name= entity.Name}) > 0)
+                if (await conn.QueryFirstAsync<int>(selectSql, new {Name= entity.Name}) > 0)
                 {
                     return -1;
                 }
@@ -35,11 +35,11 @@ namespace DORRALIO.Code
         /// <returns></returns>
         public async Task<int> Update(OperatorModel entity)
         {
-            var joinSql = "Select count(1) from operator where name=@Name and id<>@Id";
+            var selectSql = "Select count(1) from operator where name=@Name and id<>@Id";
             var updateSql = "Update operator set name=@Name,truename=@TrueName,pwd=@Pwd,time=@Time,role=@Role where id=@Id";
             using (IDbConnection conn = DataBaseConfig.GetSqlConnection())
             {
-                if (await conn.QueryFirstAsync<int>(joinSql, entity) > 0)
+                if (await conn.QueryFirstAsync<int>(selectSql, entity) > 0)
                 {
                     return -1;
                 }
