@@ -37,33 +37,33 @@ namespace ELTATIX
 
             // Reading Result blocks the calling thread until the query ends, and a failing query
             // surfaces as an AggregateException. The rows fill the lbl_1 labels.
-            var dailyData = Task.Run(() => this.recordRepository.DailyStatistics(teamId.Value, 1)).Result;
+            var dailyData1 = Task.Run(() => this.recordRepository.DailyStatistics(teamId.Value, 1)).Result;
 
             // The block runs only when rows came back. It then needs rows with Id 1, 2 and 3, or
             // First throws InvalidOperationException.
-            if (dailyData.Any())
+            if (dailyData1.Any())
             {
-                DailyStatisticDto li1 = dailyData.First(c => c.Id == 1);
+                DailyStatisticDto li1 = dailyData1.First(c => c.Id == 1);
                 this.lbl_1_entrance_1_name.Text = li1.Name;
                 // The count and the weight are joined with " 斗, ". The weight is divided by 1000
                 // and shown with two decimals, so a DailyTotal of 12340 shows as "12.34T".
                 this.lbl_1_entrance_1_daily.Text = li1.DailyCount.ToString() + " 斗, " + (li1.DailyTotal / 1000f).ToString("0.00") + "T";
                 this.lbl_1_entrance_1_team.Text = li1.TeamCount.ToString() + " 斗, " + (li1.TeamTotal / 1000f).ToString("0.00") + "T";
 
-                DailyStatisticDto li2 = dailyData.First(c => c.Id == 2);
+                DailyStatisticDto li2 = dailyData1.First(c => c.Id == 2);
                 this.lbl_1_entrance_2_name.Text = li2.Name;
                 this.lbl_1_entrance_2_daily.Text = li2.DailyCount.ToString() + " 斗, " + (li2.DailyTotal / 1000f).ToString("0.00") + "T";
                 this.lbl_1_entrance_2_team.Text = li2.TeamCount.ToString() + " 斗, " + (li2.TeamTotal / 1000f).ToString("0.00") + "T";
 
-                DailyStatisticDto li3 = dailyData.First(c => c.Id == 3);
+                DailyStatisticDto li3 = dailyData1.First(c => c.Id == 3);
                 this.lbl_1_entrance_3_name.Text = li3.Name;
                 this.lbl_1_entrance_3_daily.Text = li3.DailyCount.ToString() + " 斗, " + (li3.DailyTotal / 1000f).ToString("0.00") + "T";
                 this.lbl_1_entrance_3_team.Text = li3.TeamCount.ToString() + " 斗, " + (li3.TeamTotal / 1000f).ToString("0.00") + "T";
 
                 // These sums cover every returned row, not only Ids 1 to 3. If more rows come
                 // back, these labels can exceed the three entrance labels added together.
-                this.lbl_1_entrance_all_daily.Text = dailyData.Sum(c => c.DailyCount).ToString() + " 斗, " + (dailyData.Sum(c => c.DailyTotal) / 1000f).ToString("0.00") + "T";
-                this.lbl_1_entrance_all_team.Text = dailyData.Sum(c => c.TeamCount).ToString() + " 斗, " + (dailyData.Sum(c => c.TeamTotal) / 1000f).ToString("0.00") + "T";
+                this.lbl_1_entrance_all_daily.Text = dailyData1.Sum(c => c.DailyCount).ToString() + " 斗, " + (dailyData1.Sum(c => c.DailyTotal) / 1000f).ToString("0.00") + "T";
+                this.lbl_1_entrance_all_team.Text = dailyData1.Sum(c => c.TeamCount).ToString() + " 斗, " + (dailyData1.Sum(c => c.TeamTotal) / 1000f).ToString("0.00") + "T";
 
                 // Unlike the line above, this total adds only the three entrances' shift totals.
                 this.lbl_total_1.Text = ((li1.TeamTotal + li2.TeamTotal + li3.TeamTotal) / 1000f).ToString("0.00") + "T";
@@ -71,52 +71,52 @@ namespace ELTATIX
             }
 
             // The same steps with argument 2 fill the lbl_2 labels.
-            var dailyData1 = Task.Run(() => this.recordRepository.DailyStatistics(teamId.Value, 2)).Result;
-            if (dailyData1.Any())
+            var dailyData2 = Task.Run(() => this.recordRepository.DailyStatistics(teamId.Value, 2)).Result;
+            if (dailyData2.Any())
             {
-                DailyStatisticDto li1 = dailyData1.First(c => c.Id == 1);
+                DailyStatisticDto li1 = dailyData2.First(c => c.Id == 1);
                 this.lbl_2_entrance_1_name.Text = li1.Name;
                 this.lbl_2_entrance_1_daily.Text = li1.DailyCount.ToString() + " 斗, " + (li1.DailyTotal / 1000f).ToString("0.00") + "T";
                 this.lbl_2_entrance_1_team.Text = li1.TeamCount.ToString() + " 斗, " + (li1.TeamTotal / 1000f).ToString("0.00") + "T";
 
-                DailyStatisticDto li2 = dailyData1.First(c => c.Id == 2);
+                DailyStatisticDto li2 = dailyData2.First(c => c.Id == 2);
                 this.lbl_2_entrance_2_name.Text = li2.Name;
                 this.lbl_2_entrance_2_daily.Text = li2.DailyCount.ToString() + " 斗, " + (li2.DailyTotal / 1000f).ToString("0.00") + "T";
                 this.lbl_2_entrance_2_team.Text = li2.TeamCount.ToString() + " 斗, " + (li2.TeamTotal / 1000f).ToString("0.00") + "T";
 
-                DailyStatisticDto li3 = dailyData1.First(c => c.Id == 3);
+                DailyStatisticDto li3 = dailyData2.First(c => c.Id == 3);
                 this.lbl_2_entrance_3_name.Text = li3.Name;
                 this.lbl_2_entrance_3_daily.Text = li3.DailyCount.ToString() + " 斗, " + (li3.DailyTotal / 1000f).ToString("0.00") + "T";
                 this.lbl_2_entrance_3_team.Text = li3.TeamCount.ToString() + " 斗, " + (li3.TeamTotal / 1000f).ToString("0.00") + "T";
 
-                this.lbl_2_entrance_all_daily.Text = dailyData1.Sum(c => c.DailyCount).ToString() + " 斗, " + (dailyData1.Sum(c => c.DailyTotal) / 1000f).ToString("0.00") + "T";
-                this.lbl_2_entrance_all_team.Text = dailyData1.Sum(c => c.TeamCount).ToString() + " 斗, " + (dailyData1.Sum(c => c.TeamTotal) / 1000f).ToString("0.00") + "T";
+                this.lbl_2_entrance_all_daily.Text = dailyData2.Sum(c => c.DailyCount).ToString() + " 斗, " + (dailyData2.Sum(c => c.DailyTotal) / 1000f).ToString("0.00") + "T";
+                this.lbl_2_entrance_all_team.Text = dailyData2.Sum(c => c.TeamCount).ToString() + " 斗, " + (dailyData2.Sum(c => c.TeamTotal) / 1000f).ToString("0.00") + "T";
 
                 this.lbl_total_2.Text = ((li1.TeamTotal + li2.TeamTotal + li3.TeamTotal) / 1000f).ToString("0.00") + "T";
             }
 
             // This query takes only the team, and its rows fill the lbl_all labels. No combined
             // lbl_total label is set from it.
-            var dailyData2 = Task.Run(() => this.recordRepository.DailyTotalStatistics(teamId.Value)).Result;
-            if (dailyData2.Any())
+            var dailyDataAll = Task.Run(() => this.recordRepository.DailyTotalStatistics(teamId.Value)).Result;
+            if (dailyDataAll.Any())
             {
-                DailyStatisticDto li1 = dailyData2.First(c => c.Id == 1);
+                DailyStatisticDto li1 = dailyDataAll.First(c => c.Id == 1);
                 this.lbl_all_entrance_1_name.Text = li1.Name;
                 this.lbl_all_entrance_1_daily.Text = li1.DailyCount.ToString() + " 斗, " + (li1.DailyTotal / 1000f).ToString("0.00") + "T";
                 this.lbl_all_entrance_1_team.Text = li1.TeamCount.ToString() + " 斗, " + (li1.TeamTotal / 1000f).ToString("0.00") + "T";
 
-                DailyStatisticDto li2 = dailyData2.First(c => c.Id == 2);
+                DailyStatisticDto li2 = dailyDataAll.First(c => c.Id == 2);
                 this.lbl_all_entrance_2_name.Text = li2.Name;
                 this.lbl_all_entrance_2_daily.Text = li2.DailyCount.ToString() + " 斗, " + (li2.DailyTotal / 1000f).ToString("0.00") + "T";
                 this.lbl_all_entrance_2_team.Text = li2.TeamCount.ToString() + " 斗, " + (li2.TeamTotal / 1000f).ToString("0.00") + "T";
 
-                DailyStatisticDto li3 = dailyData2.First(c => c.Id == 3);
+                DailyStatisticDto li3 = dailyDataAll.First(c => c.Id == 3);
                 this.lbl_all_entrance_3_name.Text = li3.Name;
                 this.lbl_all_entrance_3_daily.Text = li3.DailyCount.ToString() + " 斗, " + (li3.DailyTotal / 1000f).ToString("0.00") + "T";
                 this.lbl_all_entrance_3_team.Text = li3.TeamCount.ToString() + " 斗, " + (li3.TeamTotal / 1000f).ToString("0.00") + "T";
 
-                this.lbl_all_entrance_all_daily.Text = dailyData2.Sum(c => c.DailyCount).ToString() + " 斗, " + (dailyData2.Sum(c => c.DailyTotal) / 1000f).ToString("0.00") + "T";
-                this.lbl_all_entrance_all_team.Text = dailyData2.Sum(c => c.TeamCount).ToString() + " 斗, " + (dailyData2.Sum(c => c.TeamTotal) / 1000f).ToString("0.00") + "T";
+                this.lbl_all_entrance_all_daily.Text = dailyDataAll.Sum(c => c.DailyCount).ToString() + " 斗, " + (dailyDataAll.Sum(c => c.DailyTotal) / 1000f).ToString("0.00") + "T";
+                this.lbl_all_entrance_all_team.Text = dailyDataAll.Sum(c => c.TeamCount).ToString() + " 斗, " + (dailyDataAll.Sum(c => c.TeamTotal) / 1000f).ToString("0.00") + "T";
             }
 
         }
@@ -175,12 +175,12 @@ namespace ELTATIX
             // Centres the label horizontally and puts it a quarter of the spare height down. With
             // a 400x200 panel and a 100x40 label, it lands at (150, 40). A label larger than the
             // panel gets negative coordinates.
-            this.lbl_devcieName_1.Location = new Point(Convert.ToInt32(this.panelControl10.Width - this.lbl_devcieName_1.Width) / 2, Convert.ToInt32(this.panelControl10.Height - this.lbl_devcieName_1.Height) / 4);
+            this.lbl_devcieName_1.Location = new Point((this.panelControl10.Width - this.lbl_devcieName_1.Width) / 2, (this.panelControl10.Height - this.lbl_devcieName_1.Height) / 4);
         }
 
         private void panelControl12_Resize(object sender, EventArgs e)
         {
-            this.lbl_devcieName_2.Location = new Point(Convert.ToInt32(this.panelControl12.Width - this.lbl_devcieName_2.Width) / 2, Convert.ToInt32(this.panelControl12.Height - this.lbl_devcieName_2.Height) / 4);
+            this.lbl_devcieName_2.Location = new Point((this.panelControl12.Width - this.lbl_devcieName_2.Width) / 2, (this.panelControl12.Height - this.lbl_devcieName_2.Height) / 4);
         }
 
         /// <param name="dataPick"></param>

@@ -7,7 +7,6 @@
  * previous call. When every inlet has closed and records exist, the added weight is stored, spoken
  * and charted, and RefreshModbusServerAsync pushes the period totals to the Modbus server.
  */
-#region
 
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
@@ -24,7 +23,6 @@ using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
 
-#endregion
 
 namespace ELTATIX
 {
@@ -39,18 +37,15 @@ namespace ELTATIX
         private void ReadValueDataAsync(int deviceId)
         {
             int weight = 0;
-            var readResult = default(OperateResult<byte[]>);
-            var viewData = default(ValueDataModel);
             var objIsMatch = true;
             var t = frontTimes / interval * 20;
             // Single throws unless exactly one client has this id as its ConnectionId, so each
             // device needs exactly one registered connection.
             ModbusTcpNet busTcpClient = busTcpClients.Single(c => c.ConnectionId == deviceId.ToString());
-            objIsMatch = true;
             // 赋值
             deviceId = int.Parse(busTcpClient.ConnectionId);
             // 赋值
-            viewData = viewDatas.FirstOrDefault(c => c.DeviceId == deviceId);
+            var viewData = viewDatas.FirstOrDefault(c => c.DeviceId == deviceId);
             // A device seen for the first time gets a fresh model named from devices. objIsMatch
             // stays false, so the model is appended to viewDatas only at the end of the call,
             // after it has been filled.
@@ -60,11 +55,11 @@ namespace ELTATIX
                 objIsMatch = false;
             }
             // 读一个字节 转换成辊带 送料口
-            OperateResult<byte[]> cachebyte = siemensS7Net.Read("Q0", 1);
-            if (cachebyte.IsSuccess)
+            OperateResult<byte[]> outputsResult = siemensS7Net.Read("Q0", 1);
+            if (outputsResult.IsSuccess)
             {
                 // 辊带
-                bool[] rolls = siemensS7Net.ByteTransform.TransBool(cachebyte.Content, 0, 1);
+                bool[] rolls = siemensS7Net.ByteTransform.TransBool(outputsResult.Content, 0, 1);
                 if (deviceId == 1)
                 {
                     viewData.E1 = rolls[0];
@@ -79,11 +74,11 @@ namespace ELTATIX
                 }
             }
             // 开门
-            OperateResult<bool> cache1 = siemensS7Net.ReadBool(deviceId == 1 ? "I0.4" : "I0.6");
+            OperateResult<bool> opResult = siemensS7Net.ReadBool(deviceId == 1 ? "I0.4" : "I0.6");
             // 操作台
-            if (cache1.IsSuccess)
+            if (opResult.IsSuccess)
             {
-                viewData.OP = cache1.Content;
+                viewData.OP = opResult.Content;
             }
             viewData.DeviceName = devices.Single(c => c.Id == deviceId).Name;
             var dataPick = dataPicks.FirstOrDefault(c => c.DeviceId == deviceId);
@@ -99,7 +94,7 @@ namespace ELTATIX
                 dataPicks.Add(dataPick);
             }
             // 开始读取
-            readResult = busTcpClient.Read("x=4;0000", 7);
+            var readResult = busTcpClient.Read("x=4;0000", 7);
             if (readResult.IsSuccess)
             {
                 viewData.IsOnline = true;
@@ -165,9 +160,9 @@ namespace ELTATIX
                         // The first and last records give the added weight, and with a single
                         // record nothing is subtracted. Example: a first weight of 5200 and a last
                         // of 1200 give 4000, spoken as 4 tonnes.
-                        var max = weightData.Records.First();
-                        var min = weightData.Records.Count >= 2 ? weightData.Records.Last() : null;
-                        weight = max.Weight - (min?.Weight ?? 0);
+                        var first = weightData.Records.First();
+                        var last = weightData.Records.Count >= 2 ? weightData.Records.Last() : null;
+                        weight = first.Weight - (last?.Weight ?? 0);
                         // Negative results and results above PutThresholdMin are stored. With a
                         // threshold of 500, a difference of 300 is dropped while -100 is stored.
                         if (weight < 0 || weight > config.PutThresholdMin)
@@ -183,8 +178,8 @@ namespace ELTATIX
                                 NetWeight = weight,
                                 Time = DateTime.Now,
                                 Team = currentTeam?.Id ?? 0,
-                                RecordData = max.RecordWeight,
-                                EffectData = max.EffectWeight,
+                                RecordData = first.RecordWeight,
+                                EffectData = first.EffectWeight,
                             });
                             // 语音
                             Task.Run(() => speech.SpeakAsync($" {dataPick.EntranceId}号料口加料{(weight / 1000f)}吨"));
@@ -207,11 +202,10 @@ namespace ELTATIX
                                             (weight / 1000f).ToString("0.00")));
                                     }
                                     BindTable(currentTeam?.Id ?? 0);
-                                    bool can;
                                     // startModbus is parsed on every stored record, and only a
                                     // value that bool.TryParse reads as true pushes the totals.
                                     // The push runs off the UI thread.
-                                    if (bool.TryParse(startModbus, out can) && can)
+                                    if (bool.TryParse(startModbus, out bool can) && can)
                                     {
                                         Task.Run(() => RefreshModbusServerAsync());
                                     }

@@ -328,7 +328,7 @@ namespace ELTATIX
                 {
                     // Keeps the Modbus server's data in step on a pool thread. It only runs when
                     // the server was actually created.
-                    Task.Run((() => RefreshModbusServerAsync()));
+                    Task.Run(() => RefreshModbusServerAsync());
                 }
             }
             series1 = chartControl1.Series[0];
@@ -378,7 +378,7 @@ namespace ELTATIX
                     ReceiveTimeOut = 1000,
                     ConnectionId = device.Id.ToString()
                 };
-                OperateResult ret = busTcpClient.ConnectServer();
+                busTcpClient.ConnectServer();
 
                 busTcpClients.Add(busTcpClient);
             }
@@ -510,12 +510,13 @@ namespace ELTATIX
 
             TeamModel team = new TeamModel();
 
-            var teamList = teams.Select(item => new { team = item, sp1 = TimeSpan.Parse(item.StartTime) })
-                .Select(c => new { c, sp2 = TimeSpan.Parse(c.team.EndTime) })
-                .Select(c => new { c, start = c.c.sp1 > c.sp2 ? now.TimeOfDay > c.c.sp1 ? now.Date + c.c.sp1 : now.AddDays(-1).Date + c.c.sp1 : now.Date + c.c.sp1 })
-                .Select(c => new { c, end = c.c.c.sp1 > c.c.sp2 ? now.TimeOfDay > c.c.c.sp1 ? now.AddDays(1).Date + c.c.sp2 : now.Date + c.c.sp2 : now.Date + c.c.sp2 })
-                .Where(c => now >= c.c.start && now < c.end)
-                .Select(c => c.c.c.c.team);
+            var teamList = from item in teams
+                           let sp1 = TimeSpan.Parse(item.StartTime)
+                           let sp2 = TimeSpan.Parse(item.EndTime)
+                           let start = sp1 > sp2 ? now.TimeOfDay > sp1 ? now.Date + sp1 : now.AddDays(-1).Date + sp1 : now.Date + sp1
+                           let end = sp1 > sp2 ? now.TimeOfDay > sp1 ? now.AddDays(1).Date + sp2 : now.Date + sp2 : now.Date + sp2
+                           where now >= start && now < end
+                           select item;
 
             List<TeamModel> t = teamList.ToList();
 

@@ -326,14 +326,14 @@ namespace ELTATIX
             if (!diagram.AxisY.ConstantLines.Any(c => c.Value == overload))
             {
                 diagram.AxisY.ConstantLines.Clear();
-                var sz = new ConstantLine
+                var line = new ConstantLine
                 {
                     Color = Color.Red,
                     AxisValue = overload,
                     Name = LocalizationHelper.GetString(L, "overload")
                 };
-                sz.LineStyle.DashStyle = DashStyle.Dash;
-                diagram.AxisY.ConstantLines.Add(sz);
+                line.LineStyle.DashStyle = DashStyle.Dash;
+                diagram.AxisY.ConstantLines.Add(line);
             }
             lbl_netWeight.ForeColor = viewData.BJ ? Color.FromArgb(234, 21, 122) : viewData.YJ ? Color.FromArgb(254, 184, 10) : Color.FromArgb(127, 209, 59);
             lbl_netWeight.Text = (viewData.NetWeight / 1000f).ToString("0.00");
@@ -421,13 +421,13 @@ namespace ELTATIX
             {
                 DateTime lastDataTime = dataPick.Weights.Last().Time;
                 dataPick.Weights.Reverse();
-                var westWeights = dataPick.Weights.Where(c => c.Time < lastDataTime.AddMilliseconds(-frontTimes)).Take(effectCount).ToList();
-                if (westWeights.Count == effectCount)
+                var effectWeights = dataPick.Weights.Where(c => c.Time < lastDataTime.AddMilliseconds(-frontTimes)).Take(effectCount).ToList();
+                if (effectWeights.Count == effectCount)
                 {
-                    var weight = (int)westWeights.OrderBy(c => c.Weight).Skip(1).Take(effectCount - 2).Average(c => c.Weight);
-                    var records = westWeights.ToJsonString(Newtonsoft.Json.Formatting.Indented);
-                    var receive = dataPick.Weights.Take(40).ToJsonString(Newtonsoft.Json.Formatting.Indented);
-                    weightData.Records.Add(new WeightDataItem { Time = DateTime.Now, EffectWeight = records, RecordWeight = receive, Weight = weight });
+                    var weight = (int)effectWeights.OrderBy(c => c.Weight).Skip(1).Take(effectCount - 2).Average(c => c.Weight);
+                    var effectJson = effectWeights.ToJsonString(Newtonsoft.Json.Formatting.Indented);
+                    var recordJson = dataPick.Weights.Take(40).ToJsonString(Newtonsoft.Json.Formatting.Indented);
+                    weightData.Records.Add(new WeightDataItem { Time = DateTime.Now, EffectWeight = effectJson, RecordWeight = recordJson, Weight = weight });
                 }
                 dataPick.Weights = new List<WeightDto>();
             }

@@ -15,7 +15,6 @@ using System.Media;
 using System.Windows.Forms;
 using ELTATIX.Localization;
 using System.Speech.Synthesis;
-using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.XtraGauges.Win.Gauges.Digital;
@@ -144,7 +143,6 @@ namespace ELTATIX
             series1 = chartControl1.Series[0];
             ConnectModbusTcp();
             Tools.ToEnum<SiemensPLCS>(ConfigurationManager.AppSettings["plcType"]);
-            string ip = ConfigurationManager.AppSettings["plcAddress"];
             // These settings are read after ConnectModbusTcp has already started polling. The
             // first cycles therefore use the field defaults of 50, 100 and 6.
             interval = int.Parse(ConfigurationManager.AppSettings["readInterval"]);
@@ -330,8 +328,6 @@ namespace ELTATIX
         void ReadValueDataAsync(int deviceId)
         {
             int weight = 0;
-            var time = string.Empty;
-            var recordWeight = string.Empty;
             // front is computed but never read in this method.
             var front = frontTimes / interval;
             var busTcpClient = busTcpClients.Single(c => c.ConnectionId == deviceId.ToString());
@@ -362,31 +358,31 @@ namespace ELTATIX
             if (operateResult.IsSuccess)
             {
                 viewData.IsOnline = true;
-                var coilB = operateResult.Content.Skip(0).Take(2).ToArray(); ;
+                var statusBytes = operateResult.Content.Skip(0).Take(2).ToArray();
                 // The word is converted to a binary string, padded and reversed, so that index 0
                 // is the least significant bit. A value above 255 produces more than 8 characters,
                 // and then the indices no longer line up with the low byte.
-                var bitA = Convert.ToString(reverseWord.TransInt16(coilB, 0), 2).PadLeft(8, '0').ToCharArray().Select(c => c == '1').ToArray().Reverse().ToArray();
-                viewData.YJ = bitA[0];
-                viewData.BJ = bitA[1];
-                viewData.LW = bitA[4];
-                viewData.WD = bitA[5];
+                var statusBits = Convert.ToString(reverseWord.TransInt16(statusBytes, 0), 2).PadLeft(8, '0').ToCharArray().Select(c => c == '1').Reverse().ToArray();
+                viewData.YJ = statusBits[0];
+                viewData.BJ = statusBits[1];
+                viewData.LW = statusBits[4];
+                viewData.WD = statusBits[5];
 
-                var coilC = operateResult.Content.Skip(2).Take(2).ToArray(); ;
-                var bitB = Convert.ToString(reverseWord.TransInt16(coilC, 0), 2).PadLeft(8, '0').ToCharArray().Select(c => c == '1').ToArray().Reverse().ToArray();
-                viewData.E1 = bitB[0];
-                viewData.E2 = bitB[1];
-                viewData.OP = bitB[2];
+                var entranceBytes = operateResult.Content.Skip(2).Take(2).ToArray();
+                var entranceBits = Convert.ToString(reverseWord.TransInt16(entranceBytes, 0), 2).PadLeft(8, '0').ToCharArray().Select(c => c == '1').Reverse().ToArray();
+                viewData.E1 = entranceBits[0];
+                viewData.E2 = entranceBits[1];
+                viewData.OP = entranceBits[2];
 
-                var coilD = operateResult.Content.Skip(4).Take(4).ToArray();
-                viewData.NetWeight = reverseWord.TransInt32(coilD, 0);
+                var netBytes = operateResult.Content.Skip(4).Take(4).ToArray();
+                viewData.NetWeight = reverseWord.TransInt32(netBytes, 0);
 
-                var coilE = operateResult.Content.Skip(8).Take(4).ToArray();
-                viewData.TareWeight = reverseWord.TransInt32(coilE, 0);
+                var tareBytes = operateResult.Content.Skip(8).Take(4).ToArray();
+                viewData.TareWeight = reverseWord.TransInt32(tareBytes, 0);
 
-                var coilF = operateResult.Content.Skip(12).Take(2).ToArray();
+                var ratedBytes = operateResult.Content.Skip(12).Take(2).ToArray();
                 // The rated register is multiplied by 10.
-                viewData.RatedWeight = reverseWord.TransUInt16(coilF, 0) * 10;
+                viewData.RatedWeight = reverseWord.TransUInt16(ratedBytes, 0) * 10;
                 //料口信息
                 var weightData = WeightDatas.Single(c => c.DeviceId == deviceId);
                 //缓存C级料口重量
@@ -469,7 +465,7 @@ namespace ELTATIX
                                         series1.Points.Add(new SeriesPoint(DateTime.Now, (weight / 1000f).ToString("0.00")));
                                     }
                                     BindTable(currentTeam?.Id ?? 0);
-                                    if (bool.TryParse(startModbus, out bool str) && str)
+                                    if (bool.TryParse(startModbus, out bool isStart) && isStart)
                                     {
                                         //更新固定层数据
                                         Task.Run(() =>
@@ -523,8 +519,6 @@ namespace ELTATIX
             if (deviceId == 1)
             {
                 lbl_devcieName_1.Text = group_1.Text = viewData.DeviceName;
-                var netWeight = viewData.NetWeight;
-                var tareWeight = viewData.TareWeight;
                 var diagram = (XYDiagram)chartControl1.Diagram;
                 // The check uses the same float value as the line added below, so the line is
                 // rebuilt only when the rated weight changes.
@@ -533,14 +527,14 @@ namespace ELTATIX
                     // Only one constant line is kept, at 105% of rated capacity. Example: rated
                     // 20000 kg puts the line at 21 t.
                     diagram.AxisY.ConstantLines.Clear();
-                    var sz = new ConstantLine
+                    var line = new ConstantLine
                     {
                         Color = Color.Red,
                         AxisValue = viewData.RatedWeight / 1000f * 1.05f,
                         Name = LocalizationHelper.GetString(L, "overload")
                     };
-                    sz.LineStyle.DashStyle = DevExpress.XtraCharts.DashStyle.Dash;
-                    diagram.AxisY.ConstantLines.Add(sz);
+                    line.LineStyle.DashStyle = DevExpress.XtraCharts.DashStyle.Dash;
+                    diagram.AxisY.ConstantLines.Add(line);
                 }
                 if (viewData.BJ)
                 {
@@ -700,7 +694,7 @@ namespace ELTATIX
 
         private void panelControl10_Resize(object sender, EventArgs e)
         {
-            lbl_devcieName_1.Location = new System.Drawing.Point(Convert.ToInt32((panelControl10.Width - lbl_devcieName_1.Width) / 2), Convert.ToInt32((panelControl10.Height - lbl_devcieName_1.Height) / 4));
+            lbl_devcieName_1.Location = new System.Drawing.Point((panelControl10.Width - lbl_devcieName_1.Width) / 2, (panelControl10.Height - lbl_devcieName_1.Height) / 4);
         }
 
         /// <summary>
@@ -717,25 +711,23 @@ namespace ELTATIX
             if (dataPick.Weights.Any())
             {
                 DateTime lastDataTime = dataPick.Weights.Last().Time;
-                DateTime firstDataTime = dataPick.Weights.First().Time;
                 // Reverse works in place and is applied before the filter. Because of that,
                 // Take(effectCount) picks the newest qualifying samples, and Take(40) below stores
                 // the newest 40 raw samples.
                 dataPick.Weights.Reverse();
-                // westWeights is lazy, so Count, OrderBy and ToJsonString each rerun the filter.
+                // effectWeights is lazy, so Count, OrderBy and ToJsonString each rerun the filter.
                 // This is correct only while Weights stays unchanged until the replacement list is
                 // assigned below.
-                var westWeights = dataPick.Weights.Where(c => c.Time < lastDataTime.AddMilliseconds(-frontTimes)).Take(effectCount);
-                if (westWeights.Count() == effectCount)
+                var effectWeights = dataPick.Weights.Where(c => c.Time < lastDataTime.AddMilliseconds(-frontTimes)).Take(effectCount);
+                if (effectWeights.Count() == effectCount)
                 {
                     // The minimum and maximum are trimmed, so effectCount must be at least 3.
                     // Otherwise Take gets zero or a negative count, and Average then throws on an
                     // empty sequence.
-                    var descM = effectCount - 2;
-                    var weight = (int)westWeights.OrderBy(c => c.Weight).Skip(1).Take(descM).Average(c => c.Weight);
-                    var records = westWeights.ToJsonString(Newtonsoft.Json.Formatting.Indented);
-                    var receive = dataPick.Weights.Take(40).ToJsonString(Newtonsoft.Json.Formatting.Indented);
-                    weightData.Records.Add(new WeightDataItem { Time = DateTime.Now, EffectWeight = records, RecordWeight = receive, Weight = weight });
+                    var weight = (int)effectWeights.OrderBy(c => c.Weight).Skip(1).Take(effectCount - 2).Average(c => c.Weight);
+                    var effectJson = effectWeights.ToJsonString(Newtonsoft.Json.Formatting.Indented);
+                    var recordJson = dataPick.Weights.Take(40).ToJsonString(Newtonsoft.Json.Formatting.Indented);
+                    weightData.Records.Add(new WeightDataItem { Time = DateTime.Now, EffectWeight = effectJson, RecordWeight = recordJson, Weight = weight });
                 }
                 dataPick.Weights = new List<WeightDto>();
             }

@@ -1,7 +1,7 @@
 /*
- * Fills a live view for two entrance groups, each with two units, with per-unit, per-entrance and
+ * Fills a live view for two devices, each with two entrances, with per-device, per-entrance and
  * combined bucket counts and tonnage for the day and the shift, and charts the day's weights for
- * each unit. BindTable and BindChart run their repository queries on the thread pool but block on
+ * each device. BindTable and BindChart run their repository queries on the thread pool but block on
  * Result, so labels and series are set on the calling thread. Measure turns a batch of scale
  * readings into one weight record and then empties the batch. The closing handlers keep the form
  * open against a user close and clear isThreadRun when the MDI parent or the form itself closes.
@@ -35,12 +35,12 @@ namespace ELTATIX
                 // A null teamId falls back to the current team, or to 0 when no team is set.
                 teamId = currentTeam?.Id ?? 0;
             }
-            //入口1总计
+            //设备1总计
             List<DailyStatisticDto> list1 = Task.Run(() => recordRepository.DailyStatistics((int)teamId,1)).Result;
             if (list1.Any())
             {
-                // The entrance-1 group's labels all read from list1, which is fetched with
-                // entrance argument 1.
+                // The device-1 group's labels all read from list1, which is fetched with
+                // device argument 1.
                 var data = list1.First(c => c.Id == 1);
 
                 lbl_1_entrance_1_name.Text = data.Name;
@@ -54,11 +54,11 @@ namespace ELTATIX
                 // These totals add every row in the list, not only the rows with Id 1 and 2.
                 lbl_1_entrance_all_daily.Text = list1.Sum(c => c.DailyCount).ToString() + " 斗, " + ((float)list1.Sum(c => c.DailyTotal) / 1000).ToString("0.00") + "T";
                 lbl_1_entrance_all_team.Text = list1.Sum(c => c.TeamCount).ToString() + " 斗, " + ((float)list1.Sum(c => c.TeamTotal) / 1000).ToString("0.00") + "T";
-                // This sum uses only the two unit rows' shift totals, so it can differ from
+                // This sum uses only the two entrance rows' shift totals, so it can differ from
                 // lbl_1_entrance_all_team when the list has other rows.
                 lbl_total_1.Text = (((float)data.TeamTotal + data1.TeamTotal) / 1000).ToString("0.00") + "T";
             }
-            //入口2总计
+            //设备2总计
             List<DailyStatisticDto> list2 = Task.Run(() => recordRepository.DailyStatistics((int)teamId,2)).Result;
             if (list2.Any())
             {
@@ -109,13 +109,13 @@ namespace ELTATIX
             foreach (var item in list)
             {
                 // The weight is passed as a string formatted to two decimals, not as a number.
-                series1.Points.Add(new DevExpress.XtraCharts.SeriesPoint(item.Time, new object[] { item.Weight.ToString("0.00") }));
+                series1.Points.Add(new DevExpress.XtraCharts.SeriesPoint(item.Time, item.Weight.ToString("0.00")));
             }
 
-            var list1 = Task.Run(() => recordRepository.GetDailyRealTimeData(2, currentTeam?.Id ?? 0)).Result;
-            foreach (var item in list1)
+            var list2 = Task.Run(() => recordRepository.GetDailyRealTimeData(2, currentTeam?.Id ?? 0)).Result;
+            foreach (var item in list2)
             {
-                series2.Points.Add(new DevExpress.XtraCharts.SeriesPoint(item.Time, new object[] { item.Weight.ToString("0.00") }));
+                series2.Points.Add(new DevExpress.XtraCharts.SeriesPoint(item.Time, item.Weight.ToString("0.00")));
             }
             // Set only after both series have been filled.
             isBindChart = true;
@@ -148,12 +148,12 @@ namespace ELTATIX
         {
             // Centers the label horizontally and sets its top at one quarter of the free vertical
             // space.
-            lbl_devcieName_1.Location = new Point(Convert.ToInt32(panelControl10.Width - lbl_devcieName_1.Width) / 2, Convert.ToInt32(panelControl10.Height - lbl_devcieName_1.Height) / 4);
+            lbl_devcieName_1.Location = new Point((panelControl10.Width - lbl_devcieName_1.Width) / 2, (panelControl10.Height - lbl_devcieName_1.Height) / 4);
         }
 
         private void panelControl12_Resize(object sender, EventArgs e)
         {
-            lbl_devcieName_2.Location = new Point(Convert.ToInt32(panelControl12.Width - lbl_devcieName_2.Width) / 2, Convert.ToInt32(panelControl12.Height - lbl_devcieName_2.Height) / 4);
+            lbl_devcieName_2.Location = new Point((panelControl12.Width - lbl_devcieName_2.Width) / 2, (panelControl12.Height - lbl_devcieName_2.Height) / 4);
         }
 
         /// <summary>
@@ -176,7 +176,7 @@ namespace ELTATIX
                     // highest reading. With effectCount 5 and weights 10, 12, 11, 50, 9, the kept
                     // values are 10, 11, 12, giving 11. The int cast truncates the average, and
                     // Average throws on an empty sequence, so effectCount must be at least 3.
-                    int d = (int)effectData.OrderBy(c=>c.Weight).Skip(1).Take(effectCount-2).Average(c => c.Weight);
+                    int mean = (int)effectData.OrderBy(c=>c.Weight).Skip(1).Take(effectCount-2).Average(c => c.Weight);
                     var effectJson = effectData.ToJsonString(Newtonsoft.Json.Formatting.Indented);
                     // After the reverse, these are the newest 40 readings of the batch.
                     var recordJson = dataPick.Weights.Take(40).ToJsonString(Newtonsoft.Json.Formatting.Indented);
@@ -185,7 +185,7 @@ namespace ELTATIX
                         Time = DateTime.Now,
                         EffectWeight = effectJson,
                         RecordWeight = recordJson,
-                        Weight = d
+                        Weight = mean
                     });
                 }
                 dataPick.Weights = new List<WeightDto>();

@@ -34,11 +34,6 @@ namespace ELTATIX
         private void ReadValueDataAsync(int deviceId)
         {
             var weight = 0;
-            OperateResult<byte[]> result;
-            ValueDataModel item;
-            string errorMsg = string.Empty;
-            string successMsg = string.Empty ;
-            bool isAdded;
             // Single throws unless exactly one client has this ConnectionId, so every polled
             // device must own exactly one client.
             var times = this.frontTimes / interval * 20;
@@ -47,10 +42,10 @@ namespace ELTATIX
             var client = busTcpClients.Single(c => c.ConnectionId == deviceId.ToString());
             // isAdded records whether the view model already existed; a new one is appended to
             // viewDatas only at the end, after its fields are filled from this read.
-            isAdded = true;
+            var isAdded = true;
             deviceId = int.Parse(client.ConnectionId);
 
-            item = viewDatas.FirstOrDefault(c => c.DeviceId == deviceId);
+            var item = viewDatas.FirstOrDefault(c => c.DeviceId == deviceId);
             if (item == null)
             {
                 item = new ValueDataModel(deviceId, devices.Single(c => c.Id == deviceId).Name);
@@ -72,7 +67,7 @@ namespace ELTATIX
             // Reads seven 16-bit registers, 14 bytes in all, which the slices below use in full:
             // two status words, a 32-bit net weight, a 32-bit tare weight and a 16-bit rated
             // weight.
-            result = client.Read("x=4;0000", 7);
+            var result = client.Read("x=4;0000", 7);
             if (result.IsSuccess)
             {
                 item.IsOnline = true;
@@ -199,10 +194,9 @@ namespace ELTATIX
                                         series2.Points.Add(new DevExpress.XtraCharts.SeriesPoint(DateTime.Now, (weight / 1000f).ToString("0.00")));
                                     }
                                     BindTable(currentTeam?.Id ?? 0);
-                                    bool isStart;
                                     // startModbus is a string setting, and the server totals are
                                     // refreshed only when it parses as true.
-                                    if (bool.TryParse(startModbus, out isStart) && isStart)
+                                    if (bool.TryParse(startModbus, out bool isStart) && isStart)
                                     {
                                         Task.Run(() => RefreshModbusServerAsync());
                                     }
@@ -250,7 +244,6 @@ namespace ELTATIX
                 lbl_devcieName_1.Text = group_1.Text = viewData.DeviceName;
 
                 #region[刷新图表]
-                var weight = viewData.NetWeight + viewData.TareWeight;
                 //负载线
                 var yAxis = ((DevExpress.XtraCharts.XYDiagram)chartControl1.Diagram).AxisY;
                 // The overload line sits at 105% of the rated weight, in tonnes; for example,
@@ -340,7 +333,7 @@ namespace ELTATIX
                     // but only if one was still enabled.
                     if (pic_entrance_1_1.Enabled || pic_entrance_1_2.Enabled)
                     {
-                        (pic_entrance_1_2.Enabled = pic_entrance_1_1.Enabled = false).ToString();
+                        pic_entrance_1_2.Enabled = pic_entrance_1_1.Enabled = false;
                         lbl_entrance_1.Text = string.Empty;
                     }
                 }
@@ -352,7 +345,6 @@ namespace ELTATIX
                 lbl_devcieName_2.Text = group_2.Text = viewData.DeviceName;
 
                 #region[刷新图表]
-                var weight = viewData.NetWeight + viewData.TareWeight;
                 //负载线
                 var yAxis = ((DevExpress.XtraCharts.XYDiagram)chartControl2.Diagram).AxisY;
                 // The chart line for device 2 follows the same 105% rule on chartControl2.
@@ -436,7 +428,7 @@ namespace ELTATIX
                 {
                     if (pic_entrance_2_1.Enabled || pic_entrance_2_2.Enabled)
                     {
-                        (pic_entrance_2_2.Enabled = pic_entrance_2_1.Enabled = false).ToString();
+                        pic_entrance_2_2.Enabled = pic_entrance_2_1.Enabled = false;
                         lbl_entrance_2.Text = string.Empty;
                     }
                 }

@@ -224,7 +224,7 @@ namespace ELTATIX
                     ReceiveTimeOut = 1000,
                     ConnectionId = device.Id.ToString()
                 };
-                var conn = busTcpClient.ConnectServer();
+                busTcpClient.ConnectServer();
                 busTcpClients.Add(busTcpClient);
             }
             // On the first call this starts the worker threads; calling it again would stop them
@@ -343,30 +343,30 @@ namespace ELTATIX
 
             // TimeSpan.Parse throws on a malformed StartTime or EndTime; because the queries are
             // deferred, that happens at ToList below.
-            var startassPairs = from team in teams
-                                select new { team, sp1 = TimeSpan.Parse(team.StartTime) };
+            var startPairs = from team in teams
+                             select new { team, sp1 = TimeSpan.Parse(team.StartTime) };
 
-            var endPairs = from c in startassPairs
+            var endPairs = from c in startPairs
                            select new { c, c.sp1, sp2 = TimeSpan.Parse(c.team.EndTime) };
 
             // When start is after end the shift crosses midnight. For 22:00–06:00 at 23:00 the
             // start is today 22:00, and at 03:00 it is yesterday 22:00. A shift that does not
             // cross midnight always starts today.
-            var dateAssPairs = from c in endPairs
-                               select new
-                               {
-                                   c,
-                                   start = c.sp1 > c.sp2 ?
-                                    (now.TimeOfDay > c.sp1 ?
-                                    now.Date + c.sp1 :
-                                    now.AddDays(-1).Date + c.sp1)
-                                    : now.Date + c.sp1
-                               };
+            var startDatePairs = from c in endPairs
+                                 select new
+                                 {
+                                     c,
+                                     start = c.sp1 > c.sp2 ?
+                                      (now.TimeOfDay > c.sp1 ?
+                                      now.Date + c.sp1 :
+                                      now.AddDays(-1).Date + c.sp1)
+                                      : now.Date + c.sp1
+                                 };
 
             // The end follows the same rule. For 22:00–06:00 at 23:00 it is tomorrow 06:00, and at
             // 03:00 it is today 06:00. For 08:00–20:00 at 10:00 the window is today 08:00 to today
             // 20:00, which contains now.
-            var teamsPair = from c in dateAssPairs
+            var teamsPair = from c in startDatePairs
                             select new
                             {
                                 c,
