@@ -26,13 +26,13 @@ namespace ELTATIX
             helpProvider1.SetShowHelp(this, true);
             deviceRepository = new Code.DeviceRepository();
 
-            EntranceRepository = new Code.EntranceRepository();
+            entranceRepository = new Code.EntranceRepository();
 
 
         }
 
         List<EntranceModel> entranceModels;
-        private Code.EntranceRepository EntranceRepository;
+        private Code.EntranceRepository entranceRepository;
         List<DeviceModel> deviceModels;
         private Code.DeviceRepository deviceRepository;
         private List<Dto.NameValue> L;
@@ -59,7 +59,7 @@ namespace ELTATIX
             // The lists are read once here and cached. The realtime link reuses these counts, so
             // device or entrance changes made later pick no new view until the form is loaded
             // again.
-            entranceModels = EntranceRepository.GetList();
+            entranceModels = entranceRepository.GetList();
             deviceModels = deviceRepository.GetList();
             // Live view is chosen by count. More than 1 device with more than 2 entrances gives
             // RealTimeForm, e.g. 2 devices and 3 entrances. More than 1 device with 2 or fewer

@@ -17,7 +17,7 @@ namespace ELTATIX.Code
         public async Task<int> UpdateThresholdAsync(ConfigDto entity)
         {
             // Each threshold is a separate row whose key is the DTO property name.
-            string insertSql =
+            string updateSql =
                 "UPDATE config set config.value=@Value where config.key=@Key ";
 
             using (var conn = DataBaseConfig.GetSqlConnection())
@@ -25,8 +25,8 @@ namespace ELTATIX.Code
                 var result = 0;
                 // Keys come from nameof, so renaming these properties changes the keys written.
                 // The sum is 2 only when both rows exist and are updated.
-                result +=await conn.ExecuteAsync(insertSql, new {Value = entity.PutThresholdMin, Key = nameof(entity.PutThresholdMin)});
-                result += await conn.ExecuteAsync(insertSql, new { Value = entity.PutThresholdMax, Key = nameof(entity.PutThresholdMax) });
+                result +=await conn.ExecuteAsync(updateSql, new {Value = entity.PutThresholdMin, Key = nameof(entity.PutThresholdMin)});
+                result += await conn.ExecuteAsync(updateSql, new { Value = entity.PutThresholdMax, Key = nameof(entity.PutThresholdMax) });
                 return result;
             }
         }

@@ -24,13 +24,13 @@ namespace ELTATIX.Code
         public async Task<int> Insert(EntranceModel entity)
         {
             // Counts rows with the same name; any match makes Insert return -1 without writing.
-            string exitSql = "Select count(1) from entrance where name=@Name";
+            string existSql = "Select count(1) from entrance where name=@Name";
             // The time comes from the database's NOW(), so entity.Time is ignored.
             string insertSql = "INSERT into entrance (name,time) VALUES (@Name,NOW())";
 
             using (var conn = DataBaseConfig.GetSqlConnection())
             {
-                var count = await conn.QueryFirstAsync<int>(exitSql, new { entity.Name });
+                var count = await conn.QueryFirstAsync<int>(existSql, new { entity.Name });
 
                 if (count > 0)
                 {
@@ -51,21 +51,21 @@ namespace ELTATIX.Code
         {
             // Excludes the row being edited, so saving a row under its own unchanged name is
             // allowed, while taking another row's name returns -1.
-            string exitSql = "Select count(1) from entrance where name=@Name and id<>@Id";
+            string existSql = "Select count(1) from entrance where name=@Name and id<>@Id";
 
             // Only the name changes; the creation time stays as it was.
-            string insertSql = "Update entrance set name=@Name where id=@Id";
+            string updateSql = "Update entrance set name=@Name where id=@Id";
 
             using (var conn = DataBaseConfig.GetSqlConnection())
             {
-                var count = await conn.QueryFirstAsync<int>(exitSql, entity);
+                var count = await conn.QueryFirstAsync<int>(existSql, entity);
 
                 if (count > 0)
                 {
                     return -1;
                 }
 
-                return await conn.ExecuteAsync(insertSql, entity);
+                return await conn.ExecuteAsync(updateSql, entity);
             }
         }
 
@@ -76,12 +76,12 @@ namespace ELTATIX.Code
         /// <returns></returns>
         public async Task<int> Delete(int id)
         {
-            string updateSql = "Delete from entrance  WHERE id=@Id";
+            string deleteSql = "Delete from entrance  WHERE id=@Id";
 
             using (var conn = DataBaseConfig.GetSqlConnection())
             {
                 // An id with no row deletes nothing and returns 0.
-                return await conn.ExecuteAsync(updateSql, new { Id = id });
+                return await conn.ExecuteAsync(deleteSql, new { Id = id });
             }
         }
 

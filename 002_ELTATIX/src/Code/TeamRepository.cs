@@ -40,7 +40,7 @@ namespace ELTATIX.Code
         {
             var sql = "Select count(1) from team where name=@Name and id<>@Id";
 
-            var insertSql = "Update team set name=@Name,starttime=@StartTime,endtime=@EndTime where id=@Id";
+            var updateSql = "Update team set name=@Name,starttime=@StartTime,endtime=@EndTime where id=@Id";
             using (var conn = DataBaseConfig.GetSqlConnection())
             {
                 if (await conn.QueryFirstAsync<int>(sql, entity) > 0)
@@ -48,7 +48,7 @@ namespace ELTATIX.Code
                     return -1;
                 }
 
-                return await conn.ExecuteAsync(insertSql, entity);
+                return await conn.ExecuteAsync(updateSql, entity);
             }
         }
 
@@ -59,11 +59,11 @@ namespace ELTATIX.Code
         /// <returns></returns>
         public async Task<int> Delete(int id)
         {
-            var selectSql =
+            var deleteSql =
                 "Delete from team  WHERE id=@Id";
             using (var conn = DataBaseConfig.GetSqlConnection())
             {
-                return await conn.ExecuteAsync(selectSql, new { Id = id });
+                return await conn.ExecuteAsync(deleteSql, new { Id = id });
             }
         }
 

@@ -47,7 +47,7 @@ namespace ELTATIX.Code
             char[] chars = columnName.ToUpper().ToCharArray();
             for (int i = 0; i < chars.Length; i++)
             {
-                index += ((int)chars[i] - (int)'A' + 1) * ((int)Math.Pow(26, chars.Length - i - 1));
+                index += (chars[i] - 'A' + 1) * ((int)Math.Pow(26, chars.Length - i - 1));
             }
             return index;
         }
@@ -95,15 +95,13 @@ namespace ELTATIX.Code
                     return GetTimeStartByType("Week", now).Value.AddDays(6);
                 case "Month":
                     DateTime monthNext = now.AddMonths(1);
-                    DateTime monthStart = now.AddMonths(1);
-                    monthNext = monthNext.AddDays(-1 * monthStart.Day + 1);
+                    monthNext = monthNext.AddDays(-1 * monthNext.Day + 1);
                     //下月第一天的前一天即本月最后一天
                     return monthNext.AddDays(-1);
                 case "Season":
                     DateTime seasonMonth = now.AddMonths(3 - (now.Month - 1) % 3 - 1);
                     DateTime seasonNext = seasonMonth.AddMonths(1);
-                    DateTime seasonStart = seasonMonth.AddMonths(1);
-                    seasonNext = seasonNext.AddDays(-1 * seasonStart.Day + 1);
+                    seasonNext = seasonNext.AddDays(-1 * seasonNext.Day + 1);
                     //下季度第一天的前一天即本季度最后一天
                     return seasonNext.AddDays(-1);
                 case "Year":
@@ -194,13 +192,13 @@ namespace ELTATIX.Code
         public static string GetDay(string time)
         {
             //统计中Day只有数字，这里为了不出异常，需要拼接当前年份
-            DateTime week = Convert.ToDateTime(DateTime.Now.Year.ToString() + "-" + time);
+            DateTime day = Convert.ToDateTime(DateTime.Now.Year.ToString() + "-" + time);
             switch (Thread.CurrentThread.CurrentUICulture.Name)
             {
                 case "en":
-                    return week.ToString("MMM. dd", System.Globalization.CultureInfo.CreateSpecificCulture("en-GB"));
+                    return day.ToString("MMM. dd", System.Globalization.CultureInfo.CreateSpecificCulture("en-GB"));
                 case "zh-Hans":
-                    return week.ToString("MM月dd号");
+                    return day.ToString("MM月dd号");
                 default:
                     return "未知";
             }

@@ -16,9 +16,7 @@ namespace ELTATIX.Localization
     {
         public static List<NameValue> GetSource(CultureInfo cultureInfo)
         {
-            var result = Resources.Languages;
-
-            var xDoc = XDocument.Parse(result);
+            var xDoc = XDocument.Parse(Resources.Languages);
 
             // Matches the exact culture name, such as zh-Hans; SingleOrDefault throws if two
             // Language elements share that name.
