@@ -85,11 +85,10 @@ namespace DORBENO
                     ReceiveTimeOut = 1000,
                     ConnectionId = device.Id.ToString(),
                 };
-                var tcpClient = busTcpClient;
                 // The connect result is not checked. A device that is unreachable here is found by
                 // the read loop, which marks it offline whenever a read fails.
-                var connect = tcpClient.ConnectServer();
-                busTcpClients.Add(tcpClient);
+                busTcpClient.ConnectServer();
+                busTcpClients.Add(busTcpClient);
             }
 
             // The first call starts both worker threads. config, teams and dataPicks are already
@@ -117,11 +116,10 @@ namespace DORBENO
         public void ChangeEntranceInfo()
         {
             entrances = entranceRepository.GetList();
-            string entranceName;
             // Entrances with Id 1 and Id 2 must each exist exactly once, or Single throws. Each
             // name is copied to the three label sets for lane 1, lane 2 and the combined totals.
-            lbl_1_entrance_1_name.Text = lbl_2_entrance_1_name.Text = lbl_all_entrance_1_name.Text = entranceName = entrances.Single(c => c.Id == 1).Name;
-            lbl_1_entrance_2_name.Text = lbl_2_entrance_2_name.Text = lbl_all_entrance_2_name.Text = entranceName = entrances.Single(c => c.Id == 2).Name;
+            lbl_1_entrance_1_name.Text = lbl_2_entrance_1_name.Text = lbl_all_entrance_1_name.Text = entrances.Single(c => c.Id == 1).Name;
+            lbl_1_entrance_2_name.Text = lbl_2_entrance_2_name.Text = lbl_all_entrance_2_name.Text = entrances.Single(c => c.Id == 2).Name;
         }
         public void ChangeTeamInfo()
         {
@@ -143,21 +141,16 @@ namespace DORBENO
         {
             // The client connects to a Modbus server on the local machine at port 502 and is kept
             // in the busTcpClient field, which is separate from the per-device list.
-            var busTcpClient = new HslCommunication.ModBus.ModbusTcpNet("127.0.0.1", 502, 1)
+            busTcpClient = new HslCommunication.ModBus.ModbusTcpNet("127.0.0.1", 502, 1)
             {
                 ConnectTimeOut = 1000,
                 ReceiveTimeOut = 1000,
             };
-            this.busTcpClient = busTcpClient;
             busTcpClient.ConnectServer();
         }
         #endregion
 
         #region 方法
-        /// <summary>
-        /// 主循环读取服务器
-        /// </summary>
-        /// <returns></returns>
         private bool isThreadRun = false;
         /// <summary>
         /// Both threads run while isThreadRun is true. They are background threads, so they do not
@@ -283,9 +276,6 @@ namespace DORBENO
                 ReadValueDataAsync();
             }
         }
-        /// <summary>
-        /// 异步读取数据
-        /// </summary>
         private const int interval = 300;
         /// <summary>
         /// This runs synchronously on the read thread. weight is shared by all devices in one poll;
@@ -297,15 +287,15 @@ namespace DORBENO
             var weight = 0;
             foreach (var busTcpClient in busTcpClients)
             {
-                // flag false marks a newly created view entry. The entry is added to viewDatas
+                // isAdded false marks a newly created view entry. The entry is added to viewDatas
                 // only at the end of the iteration, after it has been filled in.
-                var flag = true;
+                var isAdded = true;
                 var deviceId = int.Parse(busTcpClient.ConnectionId);
                 var viewData = viewDatas.FirstOrDefault(c => c.DeviceId == deviceId);
                 if (viewData == null)
                 {
                     viewData = new Model.ValueDataModel(deviceId, devices.Single(c => c.Id == deviceId).Name);
-                    flag = false;
+                    isAdded = false;
                 }
                 viewData.DeviceName = devices.Single(c => c.Id == deviceId).Name;
                 var dataPick = dataPicks.FirstOrDefault(c => c.DeviceId == deviceId);
@@ -318,41 +308,41 @@ namespace DORBENO
                 // address 0. The 7 registers give 14 bytes: a status word at bytes 0–1, a command
                 // word at 2–3, net weight at 4–7, tare at 8–11 and rated weight at 12–13. The
                 // bytes are decoded with CDAB word order.
-                var readSocket = busTcpClient.Read("x=4;0000", 7);
-                if (readSocket.IsSuccess)
+                var readResult = busTcpClient.Read("x=4;0000", 7);
+                if (readResult.IsSuccess)
                 {
                     viewData.IsOnline = true;
                     //判断仪表状态
-                    var b1 = readSocket.Content.Skip(0).Take(2).ToArray();
+                    var statusBytes = readResult.Content.Skip(0).Take(2).ToArray();
                     // The word is turned into binary text, padded to at least 8 digits and
                     // reversed, so index 0 is the least significant bit. Example: 33 gives
                     // "100001", padded to "00100001", so bits 0 and 5 are set and YJ and WD become
                     // true.
-                    var bit1 = Convert.ToString((reverseWord.TransInt16(b1, 0)), 2).PadLeft(8, '0').ToCharArray().Select(c => c == '1').Reverse().ToArray();
-                    viewData.YJ = bit1[0];
-                    viewData.BJ = bit1[1];
-                    viewData.LW = bit1[4];
-                    viewData.WD = bit1[5];
+                    var statusBits = Convert.ToString(reverseWord.TransInt16(statusBytes, 0), 2).PadLeft(8, '0').ToCharArray().Select(c => c == '1').Reverse().ToArray();
+                    viewData.YJ = statusBits[0];
+                    viewData.BJ = statusBits[1];
+                    viewData.LW = statusBits[4];
+                    viewData.WD = statusBits[5];
                     //判断指令状态
-                    var b2 = readSocket.Content.Skip(2).Take(2).ToArray();
+                    var commandBytes = readResult.Content.Skip(2).Take(2).ToArray();
                     // The command word is decoded the same way: bit 0 is XCR, and bits 1 and 2 are
                     // DCR1 and DCR2, the two entrances.
-                    var bit2 = Convert.ToString(reverseWord.TransInt16(b2, 0), 2).PadLeft(8, '0').Select(c => c == '1').Reverse().ToArray();
-                    viewData.XCR = bit2[0];
-                    viewData.DCR1 = bit2[1];
-                    viewData.DCR2 = bit2[2];
+                    var commandBits = Convert.ToString(reverseWord.TransInt16(commandBytes, 0), 2).PadLeft(8, '0').Select(c => c == '1').Reverse().ToArray();
+                    viewData.XCR = commandBits[0];
+                    viewData.DCR1 = commandBits[1];
+                    viewData.DCR2 = commandBits[2];
                     //读净重
-                    var b3 = readSocket.Content.Skip(4).Take(4).ToArray();
-                    viewData.NetWeight = reverseWord.TransInt32(b3, 0);
+                    var netBytes = readResult.Content.Skip(4).Take(4).ToArray();
+                    viewData.NetWeight = reverseWord.TransInt32(netBytes, 0);
                     //读皮重
-                    var b4 = readSocket.Content.Skip(8).Take(4).ToArray();
-                    viewData.TareWeight = reverseWord.TransInt32(b4, 0);
+                    var tareBytes = readResult.Content.Skip(8).Take(4).ToArray();
+                    viewData.TareWeight = reverseWord.TransInt32(tareBytes, 0);
                     //读额定重量
 
-                    var b5 = readSocket.Content.Skip(12).Take(2).ToArray();
+                    var ratedBytes = readResult.Content.Skip(12).Take(2).ToArray();
                     // The raw value is multiplied by 10 without a cast, so it does not wrap.
                     // Example: raw 5000 gives 50000 and raw 7000 gives 70000.
-                    viewData.RatedWeight = reverseWord.TransUInt16(b5, 0) * 10;
+                    viewData.RatedWeight = reverseWord.TransUInt16(ratedBytes, 0) * 10;
                     //写装车值
                     if (viewData.NetWeight > config.PutThresholdMax && viewData.XCR && (viewData.DCR1 || viewData.DCR2))
                     {
@@ -426,11 +416,11 @@ namespace DORBENO
                                         // The point is plotted in tonnes with two decimals.
                                         // Example: 25340 gives "25.34". Only device ids 1 and 2
                                         // have a series.
-                                        series1.Points.Add(new DevExpress.XtraCharts.SeriesPoint(DateTime.Now, (weight / (float)1000).ToString("0.00")));
+                                        series1.Points.Add(new DevExpress.XtraCharts.SeriesPoint(DateTime.Now, (weight / 1000F).ToString("0.00")));
                                     }
                                     else if (deviceId == 2)
                                     {
-                                        series2.Points.Add(new DevExpress.XtraCharts.SeriesPoint(DateTime.Now, (weight / (float)1000).ToString("0.00")));
+                                        series2.Points.Add(new DevExpress.XtraCharts.SeriesPoint(DateTime.Now, (weight / 1000F).ToString("0.00")));
                                     }
                                     // The table is rebound and the local Modbus server refreshed
                                     // right after the insert, so the new record is included.
@@ -447,7 +437,7 @@ namespace DORBENO
                     // load can resume collecting after a brief dropout.
                     viewData.IsOnline = false;
                 }
-                if (!flag) viewDatas.Add(viewData);
+                if (!isAdded) viewDatas.Add(viewData);
             }
             // After every poll the whole view is redrawn once on the UI thread, unless the loop
             // has been stopped meanwhile.

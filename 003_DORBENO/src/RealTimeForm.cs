@@ -51,16 +51,15 @@ namespace DORBENO
             // moves it and repeated refreshes do not stack copies.
             if (!y.ConstantLines.Any(c => c.Value == device1.RatedWeight / 1000F * 0.95F))
             {
-                ((DevExpress.XtraCharts.AxisBase)(y)).ConstantLines.Clear();
-                var title = new DevExpress.XtraCharts.ConstantLine
+                y.ConstantLines.Clear();
+                var constantLine = new DevExpress.XtraCharts.ConstantLine
                 {
                     Color = System.Drawing.Color.Red,
                     AxisValue = device1.RatedWeight / 1000F * 0.95F
                 };
-                title.Name = LocalizationHelper.GetString(L, "overload");
-                var item1 = title;
-                item1.LineStyle.DashStyle = DevExpress.XtraCharts.DashStyle.Dot;
-                y.ConstantLines.Add(item1);
+                constantLine.Name = LocalizationHelper.GetString(L, "overload");
+                constantLine.LineStyle.DashStyle = DevExpress.XtraCharts.DashStyle.Dot;
+                y.ConstantLines.Add(constantLine);
             }
             // The colour uses gross weight (net plus tare) against rated weight. With rated 20000:
             // 18000 is green, 19500 is yellow (at least 95% but below rated), and 20000 or more is
@@ -146,16 +145,15 @@ namespace DORBENO
             var y2 = ((DevExpress.XtraCharts.XYDiagram)chartControl2.Diagram).AxisY;
             if (!y2.ConstantLines.Any(c => c.Value == device2.RatedWeight / 1000F * 0.95F))
             {
-                ((DevExpress.XtraCharts.AxisBase)(y2)).ConstantLines.Clear();
-                var title = new DevExpress.XtraCharts.ConstantLine
+                y2.ConstantLines.Clear();
+                var constantLine = new DevExpress.XtraCharts.ConstantLine
                 {
                     Color = System.Drawing.Color.Red,
                     AxisValue = device2.RatedWeight / 1000F * 0.95F
                 };
-                title.Name = LocalizationHelper.GetString(L, "overload");
-                var item1 = title;
-                item1.LineStyle.DashStyle = DevExpress.XtraCharts.DashStyle.Dot;
-                y2.ConstantLines.Add(item1);
+                constantLine.Name = LocalizationHelper.GetString(L, "overload");
+                constantLine.LineStyle.DashStyle = DevExpress.XtraCharts.DashStyle.Dot;
+                y2.ConstantLines.Add(constantLine);
             }
             if (weight < device2.RatedWeight * 0.95)
                 lbl_netWeight_2.ForeColor = System.Drawing.Color.FromArgb(0x7F, 0xD1, 0x3B); //绿色

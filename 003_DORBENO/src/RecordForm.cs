@@ -1,5 +1,5 @@
 /*
- * Lists weighing records in a grid filtered by keyword, device, entrance, customer and date range,
+ * Lists weighing records in a grid filtered by keyword, device, entrance, shift and date range,
  * and exports the grid to Excel. On load the repositories are created first, then the three
  * lookups are filled, then the grid is queried, because every bind method reads a repository that
  * is null until then. The search button reruns the same query with whatever the filter controls
@@ -59,7 +59,7 @@ namespace ELTATIX
             BindDevice();
             //出入口
             BindEntrance();
-            //客戶
+            //班次
             BindTeam();
 
             BindGrid();

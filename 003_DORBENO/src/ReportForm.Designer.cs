@@ -308,7 +308,7 @@ namespace ELTATIX
             resources.GetString("cb_range.Properties.Items3")});
             this.cb_range.Properties.NullValuePrompt = resources.GetString("cb_range.Properties.NullValuePrompt");
             this.cb_range.Properties.NullValuePromptShowForEmptyValue = ((bool)(resources.GetObject("cb_range.Properties.NullValuePromptShowForEmptyValue")));
-            this.cb_range.SelectedIndexChanged += new System.EventHandler(this.rg_type_SelectedIndexChanged);
+            this.cb_range.SelectedIndexChanged += new System.EventHandler(this.cb_range_SelectedIndexChanged);
             // 
             // menu_preview
             // 

@@ -318,7 +318,7 @@ namespace ELTATIX
         /// navigation buttons and rewrites lbl_range; the grid stays as it was until the next
         /// search.
         /// </summary>
-        private void rg_type_SelectedIndexChanged(object sender, EventArgs e)
+        private void cb_range_SelectedIndexChanged(object sender, EventArgs e)
         {
             ComboBoxEdit cb = sender as ComboBoxEdit;
             switch (cb.SelectedIndex)

@@ -20,12 +20,12 @@ namespace DORBENO.Code
         /// <returns></returns>
         public async Task<int> Insert(DeviceModel entity)
         {
-            string exitSql = "Select count(1) from device where name=@Name";
+            string existSql = "Select count(1) from device where name=@Name";
 
             string insertSql = @"INSERT INTO device (ip,name,port,time,code,tareweight)VALUES(@ip,@name,@port,NOW(),@Code,@TareWeight)";
             using (IDbConnection conn = DataBaseConfig.GetSqlConnection())
             {
-                int count = await conn.QueryFirstAsync<int>(exitSql, new { Name = entity.Name });
+                int count = await conn.QueryFirstAsync<int>(existSql, new { Name = entity.Name });
                 if(count>0)
                 {
                     return -1;
@@ -63,11 +63,11 @@ namespace DORBENO.Code
 
         public async Task<int> Update(DeviceModel entity)
         {
-            string exitSql = "Select count(1) from device where name=@Name and id<>@Id";
+            string existSql = "Select count(1) from device where name=@Name and id<>@Id";
             string updateSql = @"UPDATE device SET device.ip=@Ip,device.name=@Name,device.port=@Port,device.code=@Code,device.tareweight=@TareWeight WHERE id=@Id ";
             using (IDbConnection conn = DataBaseConfig.GetSqlConnection())
             {
-                int count =await conn.QueryFirstAsync<int>(exitSql, entity);
+                int count =await conn.QueryFirstAsync<int>(existSql, entity);
                 if (count > 0)
                 {
                     return -1;

@@ -16,11 +16,11 @@ namespace DORBENO.Code
         /// <returns></returns>
         public async Task<int> Insert(OperatorModel entity)
         {
-            string exitSql = "Select count(1) from operator where name=@Name";
+            string existSql = "Select count(1) from operator where name=@Name";
             string insertSql = @"INSERT INTO operator (name,pwd,truename,time,role) VALUES (@Name,@Pwd,@TrueName,NOW(),@Role)";
             using (IDbConnection conn = DataBaseConfig.GetSqlConnection())
             {
-                int count =await conn.QueryFirstAsync<int>(exitSql, new { Name = entity.Name });
+                int count =await conn.QueryFirstAsync<int>(existSql, new { Name = entity.Name });
                 if(count>0)
                 {
                     return -1;
@@ -36,11 +36,11 @@ namespace DORBENO.Code
         /// <returns></returns>
         public async Task<int> Update(OperatorModel entity)
         {
-            string exitSql = "Select count(1) from operator where name=@Name and id<>@Id";
+            string existSql = "Select count(1) from operator where name=@Name and id<>@Id";
             string updateSql = @"Update operator set name=@Name,truename=@TrueName,pwd=@Pwd,time=@Time,role=@Role where id=@Id";
             using (IDbConnection conn = DataBaseConfig.GetSqlConnection())
             {
-                int count = await conn.QueryFirstAsync<int>(exitSql, entity);
+                int count = await conn.QueryFirstAsync<int>(existSql, entity);
                 if (count > 0)
                 {
                     return -1;

@@ -39,34 +39,30 @@ namespace DORBENO.Code
             char[] chars = columnName.ToUpper().ToCharArray();
             for (int i = 0; i < chars.Length; i++)
             {
-                index += ((int)chars[i] - (int)'A' + 1) * (int)Math.Pow(26, chars.Length - i - 1);
+                index += (chars[i] - 'A' + 1) * (int)Math.Pow(26, chars.Length - i - 1);
             }
             return index;
         }
 
         public static DateTime? GetTimeStartByType(string TimeType, DateTime now)
         {
-            int intWeek;
-            DateTime dateTime;
             switch (TimeType)
             {
                 case "Week":
-                    int i = (-1);
-                    DateTime date = now.Date;
-                    intWeek = i * (int)date.DayOfWeek;
-                    dateTime = now.AddDays((double)(intWeek + 1));
+                    int intWeek = -(int)now.DayOfWeek;
+                    DateTime dateTime = now.AddDays(intWeek + 1);
                     if (intWeek == 0)
                     {
                         dateTime = dateTime.AddDays(-7);
                     }
                     return dateTime;
                 case "Month":
-                    return now.AddDays((double)(-now.Day + 1));
+                    return now.AddDays(-now.Day + 1);
                 case "Season":
                     DateTime monthSeason = now.AddMonths(0 - (now.Month - 1) % 3);
-                    return monthSeason.AddDays((double)(-monthSeason.Day + 1));
+                    return monthSeason.AddDays(-monthSeason.Day + 1);
                 case "Year":
-                    return now.AddDays((double)(-now.DayOfYear + 1));
+                    return now.AddDays(-now.DayOfYear + 1);
                 default:
                     return null;
             }
@@ -85,18 +81,16 @@ namespace DORBENO.Code
                 ///本月
                 case "Month":
                     DateTime nextMonth = now.AddMonths(1);
-                    DateTime nextDaynow = now.AddMonths(1);
-                    nextMonth = nextMonth.AddDays((double)(-nextDaynow.Day + 1));
-                    return nextMonth.AddDays(-1); ;
+                    nextMonth = nextMonth.AddDays(-nextMonth.Day + 1);
+                    return nextMonth.AddDays(-1);
                 case "Season":
                     DateTime monthSeason = now.AddMonths(3 - ((now.Month - 1) % 3) - 1);
                     nextMonth = monthSeason.AddMonths(1);
-                    nextDaynow = monthSeason.AddMonths(1);
-                    nextMonth = nextMonth.AddDays((double)(-nextDaynow.Day + 1));
+                    nextMonth = nextMonth.AddDays(-nextMonth.Day + 1);
                     return nextMonth.AddDays(-1);
                 case "Year":
                     DateTime yearNext = now.AddYears(1);
-                    return yearNext.AddDays((double)(-yearNext.DayOfYear));
+                    return yearNext.AddDays(-yearNext.DayOfYear);
                 default:
                     return null;
             }
