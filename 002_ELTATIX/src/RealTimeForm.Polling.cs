@@ -7,7 +7,6 @@
  * previous call. When every inlet has closed and records exist, the added weight is stored, spoken
  * and charted, and RefreshModbusServerAsync pushes the period totals to the Modbus server.
  */
-
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using ELTATIX.Code;
@@ -22,7 +21,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
-
 
 namespace ELTATIX
 {
