@@ -43,7 +43,10 @@ namespace ELTATIX
             // 赋值
             deviceId = int.Parse(busTcpClient.ConnectionId);
             // 赋值
-            var viewData = viewDatas.FirstOrDefault(c => c.DeviceId == deviceId);
+            // Both reader threads and InitView use viewDatas and dataPicks, so each search and add
+            // holds the list's lock.
+            ValueDataModel viewData;
+            lock (viewDatas) viewData = viewDatas.FirstOrDefault(c => c.DeviceId == deviceId);
             // A device seen for the first time gets a fresh model named from devices. objIsMatch
             // stays false, so the model is appended to viewDatas only at the end of the call,
             // after it has been filled.
@@ -79,7 +82,8 @@ namespace ELTATIX
                 viewData.OP = opResult.Content;
             }
             viewData.DeviceName = devices.Single(c => c.Id == deviceId).Name;
-            var dataPick = dataPicks.FirstOrDefault(c => c.DeviceId == deviceId);
+            DataPickDto dataPick;
+            lock (dataPicks) dataPick = dataPicks.FirstOrDefault(c => c.DeviceId == deviceId);
             // The sample buffer for the device is created on first use and kept in dataPicks
             // across calls.
             if (dataPick == null)
@@ -89,7 +93,7 @@ namespace ELTATIX
                     DeviceId = deviceId,
                     Weights = new List<WeightDto>()
                 };
-                dataPicks.Add(dataPick);
+                lock (dataPicks) dataPicks.Add(dataPick);
             }
             // 开始读取
             var readResult = busTcpClient.Read("x=4;0000", 7);
@@ -228,7 +232,7 @@ namespace ELTATIX
                     viewData.IsOnline = false;
                 }
             }
-            if (!objIsMatch) viewDatas.Add(viewData);
+            if (!objIsMatch) lock (viewDatas) viewDatas.Add(viewData);
             // The refresh runs only while isThreadRun is set. It is marshalled through Invoke
             // because InitView touches controls.
             if (isThreadRun)
@@ -254,7 +258,8 @@ namespace ELTATIX
             {
                 BindChart();
             }
-            var viewData = viewDatas.FirstOrDefault(c => c.DeviceId == deviceId);
+            ValueDataModel viewData;
+            lock (viewDatas) viewData = viewDatas.FirstOrDefault(c => c.DeviceId == deviceId);
             // A device that has never been read has no model yet, so nothing is drawn.
             if (viewData == null)
             {

@@ -45,7 +45,10 @@ namespace ELTATIX
             var isAdded = true;
             deviceId = int.Parse(client.ConnectionId);
 
-            var item = viewDatas.FirstOrDefault(c => c.DeviceId == deviceId);
+            // Both reader threads and InitView use viewDatas and dataPicks, so each search and add
+            // holds the list's lock.
+            ValueDataModel item;
+            lock (viewDatas) item = viewDatas.FirstOrDefault(c => c.DeviceId == deviceId);
             if (item == null)
             {
                 item = new ValueDataModel(deviceId, devices.Single(c => c.Id == deviceId).Name);
@@ -57,11 +60,12 @@ namespace ELTATIX
 
             // dataPick is created and stored on the first poll of a device and reused afterwards,
             // so its weight history and port id persist across calls.
-            var dataPick = dataPicks.FirstOrDefault(c => c.DeviceId == deviceId);
+            DataPickDto dataPick;
+            lock (dataPicks) dataPick = dataPicks.FirstOrDefault(c => c.DeviceId == deviceId);
             if (dataPick == null)
             {
                 dataPick = new DataPickDto { DeviceId = deviceId, Weights = new List<WeightDto>() };
-                dataPicks.Add(dataPick);
+                lock (dataPicks) dataPicks.Add(dataPick);
             }
 
             // Reads seven 16-bit registers, 14 bytes in all, which the slices below use in full:
@@ -219,7 +223,7 @@ namespace ELTATIX
                 item.IsOnline = false;
             }
 
-            if (!isAdded) { viewDatas.Add(item); }
+            if (!isAdded) { lock (viewDatas) viewDatas.Add(item); }
             // The view is repainted on every poll, online or not, but only while isThreadRun is
             // set and the form has a handle.
             if (isThreadRun && this.IsHandleCreated)
@@ -236,7 +240,8 @@ namespace ELTATIX
         {
             // The charts are bound lazily on the first repaint, guarded by isBindChart.
             if (!isBindChart) { BindChart(); }
-            var viewData = viewDatas.FirstOrDefault(c => c.DeviceId == deviceId);
+            ValueDataModel viewData;
+            lock (viewDatas) viewData = viewDatas.FirstOrDefault(c => c.DeviceId == deviceId);
             if (viewData == null) { return; }
             // Device ids other than 1 and 2 have no controls, so nothing is drawn for them.
             if (deviceId == 1)
