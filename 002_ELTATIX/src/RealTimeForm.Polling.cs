@@ -1,7 +1,7 @@
 /*
  * Polls one scale and the shared PLC each time ReadValueDataAsync runs for a device id, merges
- * both readings into that device's cached view model, and then hands a UI refresh to InitView on
- * the UI thread. The PLC supplies the flags stored in E1–E3 and OP, and the scale's registers
+ * both readings into that device's cached view model, and hands a UI refresh to InitView through
+ * Invoke. The PLC supplies the flags stored in E1–E3 and OP, and the scale's registers
  * supply status bits and weights. Per-device state in viewDatas, dataPicks and WeightDatas
  * survives between calls, so an inlet opening or closing is detected by comparing with the
  * previous call. When every inlet has closed and records exist, the added weight is stored, spoken
@@ -247,14 +247,15 @@ namespace ELTATIX
             }
         }
         /// <summary>
-        /// Copies one device's cached model onto its controls and republishes the readings. It must
-        /// run on the UI thread, which ReadValueDataAsync ensures through Invoke. Ids other than 1
-        /// and 2 change nothing after the chart binding.
+        /// Copies one device's cached model onto its controls and republishes the readings. It runs
+        /// through Invoke, which under Mono may still run it on a reader thread just after the
+        /// handle is created. Ids other than 1 and 2 change nothing after the chart binding.
         /// </summary>
         private void InitView(int deviceId)
         {
-            // BindChart runs on any refresh while isBindChart is false.
-            if (!isBindChart)
+            // BindChart runs on any refresh while isBindChart is false; under the lock a second
+            // thread waits, then finds the flag set and skips it.
+            lock (bindChartLock) if (!isBindChart)
             {
                 BindChart();
             }

@@ -238,8 +238,9 @@ namespace ELTATIX
         /// <param name="deviceId"></param>
         private void InitView(int deviceId)
         {
-            // The charts are bound lazily on the first repaint, guarded by isBindChart.
-            if (!isBindChart) { BindChart(); }
+            // The charts are bound lazily on the first repaint, guarded by isBindChart. Invoke may
+            // run this on both reader threads at start, so a second thread waits on the lock.
+            lock (bindChartLock) if (!isBindChart) { BindChart(); }
             ValueDataModel viewData;
             lock (viewDatas) viewData = viewDatas.FirstOrDefault(c => c.DeviceId == deviceId);
             if (viewData == null) { return; }

@@ -98,6 +98,7 @@ namespace ELTATIX
         int interval = 50;
 
         bool isBindChart = false;
+        readonly object bindChartLock = new object();
         /// <summary>
         /// Defaults that the constructor overwrites with the frontTime and effectCount settings.
         /// </summary>
